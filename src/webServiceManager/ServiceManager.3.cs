@@ -6,7 +6,6 @@ using Dorvarex.Entity;
 using Travelport.Smartpoint.Controls;
 using Travelport.Smartpoint.Helpers.UI;
 using Travelport.Smartpoint.Helpers.PNR;
-using Travelport.TravelData.EncodingDecoding;
 using System.Text;
 using Dorvarex.Common;
 using Dorvarex.XBEsoapClient;

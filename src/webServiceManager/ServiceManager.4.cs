@@ -12,7 +12,6 @@ using Travelport.TravelData;
 using Travelport.TravelData.Factory;
 
 using Dorvarex.Entity;
-using Dorvarex.Request;
 using Dorvarex.Factory;
 using Dorvarex.webServiceManager;
 using Dorvarex.Response;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Dorvarex.Entity;
-using Dorvarex.webServiceManager.Insurance;
-using Dorvarex.webServiceManager.Payment;
 
 namespace Dorvarex.webServiceManager
 {
@@ -158,5 +156,79 @@ namespace Dorvarex.webServiceManager
 
             #endregion
         }        
+
+        /// <summary>
+        /// Fills Dico with the main airport of each country, keyed by the ISO 2-letter country code.
+        /// checkPNR reads it for the countries of car and hotel segments, which carry no airport.
+        /// </summary>
+        public static void initiDicoAirportCode()
+        {
+            Dico.SetValue("AE", "DXB");
+            Dico.SetValue("AR", "EZE");
+            Dico.SetValue("AT", "VIE");
+            Dico.SetValue("AU", "SYD");
+            Dico.SetValue("BE", "BRU");
+            Dico.SetValue("BG", "SOF");
+            Dico.SetValue("BR", "GRU");
+            Dico.SetValue("CA", "YYZ");
+            Dico.SetValue("CH", "ZRH");
+            Dico.SetValue("CL", "SCL");
+            Dico.SetValue("CN", "PEK");
+            Dico.SetValue("CO", "BOG");
+            Dico.SetValue("CY", "LCA");
+            Dico.SetValue("CZ", "PRG");
+            Dico.SetValue("DE", "FRA");
+            Dico.SetValue("DK", "CPH");
+            Dico.SetValue("DZ", "ALG");
+            Dico.SetValue("EG", "CAI");
+            Dico.SetValue("ES", "MAD");
+            Dico.SetValue("FI", "HEL");
+            Dico.SetValue("FR", "CDG");
+            Dico.SetValue("GB", "LHR");
+            Dico.SetValue("GF", "CAY");
+            Dico.SetValue("GP", "PTP");
+            Dico.SetValue("GR", "ATH");
+            Dico.SetValue("HK", "HKG");
+            Dico.SetValue("HR", "ZAG");
+            Dico.SetValue("HU", "BUD");
+            Dico.SetValue("ID", "CGK");
+            Dico.SetValue("IE", "DUB");
+            Dico.SetValue("IL", "TLV");
+            Dico.SetValue("IN", "DEL");
+            Dico.SetValue("IS", "KEF");
+            Dico.SetValue("IT", "FCO");
+            Dico.SetValue("JP", "NRT");
+            Dico.SetValue("KE", "NBO");
+            Dico.SetValue("KR", "ICN");
+            Dico.SetValue("LU", "LUX");
+            Dico.SetValue("MA", "CMN");
+            Dico.SetValue("MQ", "FDF");
+            Dico.SetValue("MT", "MLA");
+            Dico.SetValue("MU", "MRU");
+            Dico.SetValue("MX", "MEX");
+            Dico.SetValue("MY", "KUL");
+            Dico.SetValue("NC", "NOU");
+            Dico.SetValue("NL", "AMS");
+            Dico.SetValue("NO", "OSL");
+            Dico.SetValue("NZ", "AKL");
+            Dico.SetValue("PE", "LIM");
+            Dico.SetValue("PF", "PPT");
+            Dico.SetValue("PH", "MNL");
+            Dico.SetValue("PL", "WAW");
+            Dico.SetValue("PT", "LIS");
+            Dico.SetValue("RE", "RUN");
+            Dico.SetValue("RO", "OTP");
+            Dico.SetValue("RU", "SVO");
+            Dico.SetValue("SA", "RUH");
+            Dico.SetValue("SE", "ARN");
+            Dico.SetValue("SG", "SIN");
+            Dico.SetValue("SN", "DSS");
+            Dico.SetValue("TH", "BKK");
+            Dico.SetValue("TN", "TUN");
+            Dico.SetValue("TR", "IST");
+            Dico.SetValue("US", "JFK");
+            Dico.SetValue("VN", "SGN");
+            Dico.SetValue("ZA", "JNB");
+        }
     }
 }

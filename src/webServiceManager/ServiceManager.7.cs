@@ -4,7 +4,7 @@ using System.ServiceModel;
 
 namespace Dorvarex.webServiceManager
 {
-    class ServiceManager
+    partial class ServiceManager
     { 
         public static BrasavanXmlEngineWsSoapClient GetClient()
         {

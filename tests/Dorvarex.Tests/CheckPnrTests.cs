@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using Dorvarex.Entity;
+using Dorvarex.webServiceManager;
+using Xunit;
+
+namespace Dorvarex.Tests
+{
+    public class CheckPnrTests
+    {
+        static bool CheckPnr(out PricingRequestData pricing, out List<Passenger> passengers, out Subscriber subscriber)
+        {
+            var profile = new Profile { LanguageCodeUsed = "EN", DecimalPoint = ".", CurrencyCode = "EUR" };
+            pricing = new PricingRequestData();
+            passengers = new List<Passenger>();
+            subscriber = new Subscriber();
+            var otherTripTypes = new List<OtherTripType>();
+            return ServiceManager.checkPNR(ref profile, new Authentication(), ref pricing, ref passengers, ref subscriber, ref otherTripTypes);
+        }
+
+        [Fact]
+        public void ReturnFlightForTwoPassengersFillsThePricingRequest()
+        {
+            HostBooking.ReturnFlight();
+
+            Assert.True(CheckPnr(out var pricing, out var passengers, out var subscriber));
+
+            Assert.Equal("K7QX2P", pricing.LocatorCode);
+            Assert.Equal("20270301", pricing.DepartureDate);
+            Assert.Equal("20270316", pricing.ArrivalDate);
+            Assert.Equal(new[] { "FLT" }, pricing.TripTypeList);
+            Assert.Equal("", pricing.oneWay);
+            Assert.Equal(new[] { "FR", "US" }, pricing.CountryCodeList);
+            Assert.Equal("CDG*JFK", pricing.itinerary);
+            Assert.Equal(new[] { "JOHN", "JANE" }, passengers.ConvertAll(p => p.Firstname));
+            Assert.Equal(new[] { "MR", "MRS" }, passengers.ConvertAll(p => p.Gender));
+            Assert.All(passengers, p => Assert.Equal("612.40", p.TripPriceVAT));
+            Assert.Equal("SMITH", subscriber.LastName);
+        }
+    }
+}
