@@ -8,12 +8,15 @@ namespace Dorvarex.webServiceManager
     { 
         public static BrasavanXmlEngineWsSoapClient GetClient()
         {
-            // Transport security means HTTPS only, matching the https endpoint.
-            BasicHttpBinding myBinding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            // The XBE_URL setting points the client at another engine. Transport security means
+            // HTTPS only, so a plain http:// endpoint uses none.
+            string url = Environment.GetEnvironmentVariable("XBE_URL");
+            if (String.IsNullOrEmpty(url)) url = "https://www.xmlengine.example/wsXBE_TVP/XmlService.asmx";
+            BasicHttpBinding myBinding = new BasicHttpBinding(url.StartsWith("http://") ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
             // Int32.MaxValue lifts the default receive limit, so large replies are accepted
             // instead of failing with a quota error.
             myBinding.MaxReceivedMessageSize = Int32.MaxValue;
-            EndpointAddress myEndPoint = new EndpointAddress("https://www.xmlengine.example/wsXBE_TVP/XmlService.asmx");
+            EndpointAddress myEndPoint = new EndpointAddress(url);
             BrasavanXmlEngineWsSoapClient wsClient = new BrasavanXmlEngineWsSoapClient(myBinding, myEndPoint);
             
             return wsClient;
