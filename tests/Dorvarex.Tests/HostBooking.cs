@@ -4,6 +4,10 @@ using System.Collections.ObjectModel;
 using Travelport.Smartpoint.Helpers.PNR;
 using Travelport.Smartpoint.Helpers.UI;
 using Travelport.TravelData;
+using Xunit;
+
+// The host's current booking is one for the whole process, so no two tests may run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Dorvarex.Tests
 {
@@ -52,6 +56,26 @@ namespace Dorvarex.Tests
             booking.Segments.AddRange(new Segment[] { outbound, inbound });
             booking.AirSegments.AddRange(new[] { outbound, inbound });
             return Use(booking);
+        }
+
+        /// <summary>
+        /// The return flight with a car rented at New York airport for the stay, 330.00 USD.
+        /// </summary>
+        public static BookingFile ReturnFlightAndCar()
+        {
+            var booking = ReturnFlight();
+            var car = new CarRentalSegment
+            {
+                SegmentNumber = 3,
+                Location = new PlaceInformation { Code = "JFK", CountryCode = "US" },
+                StartDateTime = new DateTime(2027, 3, 1, 14, 0, 0),
+                EndDateTime = new DateTime(2027, 3, 15, 16, 0, 0),
+                ApproximateTotalAmount = 330.00,
+                RateTotal = new MonetaryAmount { Currency = new CurrencyInformation { Code = "USD" } },
+            };
+            booking.Segments.Add(car);
+            booking.CarRentalSegments.Add(car);
+            return booking;
         }
 
         public static BookingFile Use(BookingFile booking)

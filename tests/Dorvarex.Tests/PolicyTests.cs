@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Dorvarex.Entity;
+using Dorvarex.ViewModels;
+using Dorvarex.webServiceManager;
+using Xunit;
+
+namespace Dorvarex.Tests
+{
+    [Collection("engine")]
+    public class PolicyTests
+    {
+        /// <summary>
+        /// The dashboard's search for one policy number (buildLvPolicy).
+        /// </summary>
+        static Search Listed(Profile profile, Authentication authentication, string policyNumber)
+        {
+            var search = new IPCRequestData { type = "", companyCode = "", companyCountryCode = "", numPolicy = policyNumber, subscriberName = "/", subscriptionDate = "" };
+            return Assert.Single(ServiceManager.GetSearchPolicy(profile, authentication, search, ""));
+        }
+
+        /// <summary>
+        /// The cancel request that the dashboard prepares from the selected row (showButtonPolicySearch).
+        /// </summary>
+        static IPCRequestData Selected(Profile profile, Search row)
+        {
+            return new IPCRequestData
+            {
+                companyCode = row.companyCode,
+                companyCountryCode = row.companyCountry,
+                numPolicy = row.policyNumber,
+                pnrNumber = row.pnrNumber,
+                idTransaction = row.idTransaction,
+                subscriptionDate = DateTime.ParseExact(row.subscriptionDate, Dico.GetValue<string>(profile.LanguageCodeUsed + "-FORMAT_DATE"), CultureInfo.InvariantCulture).ToString("yyyyMMdd"),
+                subscriberName = "",
+                type = "C",
+            };
+        }
+
+        [Fact]
+        public void PricingQuotesThePremiumOfTheTripValue()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+
+            var pricing = Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
+
+            Assert.Equal("67364", pricing.grossPremium);
+            Assert.Equal("10105", pricing.commissionValue);
+            Assert.Equal("WLD", pricing.geoZoneCode);
+            Assert.StartsWith("Q", pricing.quotationNumber);
+            Assert.EndsWith("/voucher/" + pricing.quotationNumber + ".png", voucher.UrlVoucher);
+        }
+
+        [Fact]
+        public void QuoteVoucherImageIsAPng()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
+
+            byte[] image = ServiceManager.GetClient().GetImageVoucher(profile.agencyCode, "AAAFR", voucher.ID, "pricing", voucher.UrlVoucher);
+
+            Assert.Equal(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, image.Take(8).ToArray());
+        }
+
+        [Fact]
+        public void BookingReturnsThePolicyNumberAndTheTotalWithInsurance()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
+            var ics = new List<ICS>();
+            var passengersPolicy = new List<PassengerPolicy>();
+
+            Assert.True(Utilitaires.doIPBREQ(profile, authentication, pricing, ref voucher, ref ics, ref passengersPolicy));
+
+            Assert.Matches(@"^AAAFR-\d{8}-\d{6}$", voucher.ID);
+            Assert.Equal("GLOBAL", voucher.typeContrat);
+            Assert.Equal("67.36", voucher.totalPremiumAmount);
+            Assert.Equal("1292.16", voucher.TripPriceIncludingInsurance);
+        }
+
+        [Fact]
+        public void SearchListsTheBookedPolicy()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var voucher = Quotes.BookedPolicy(profile, authentication, "AAA", "FR", "MULTI");
+
+            var row = Listed(profile, authentication, voucher.ID);
+
+            Assert.Equal("MULTI", row.productCode);
+            Assert.Equal("SMITH JOHN", row.subscriberName);
+            Assert.Equal("K7QX2P", row.pnrNumber);
+            Assert.Equal("C", row.state);
+            Assert.Equal("67.36", row.grossPremium);
+            Assert.Equal("CDG", row.departureAirport);
+            Assert.Equal("JFK", row.arrivalAirport);
+        }
+
+        [Fact]
+        public void CancelMarksThePolicyCancelled()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var voucher = Quotes.BookedPolicy(profile, authentication, "AAA", "FR", "MULTI");
+            var row = Listed(profile, authentication, voucher.ID);
+            string errorCode = "";
+
+            Assert.True(ServiceManager.CancelPolicy(profile, authentication, Selected(profile, row), "0", ref errorCode, new Policy { ConfirmationNumber = row.policyNumber }));
+
+            Assert.Equal("0", errorCode);
+            var cancelled = Listed(profile, authentication, voucher.ID);
+            Assert.Equal("Q", cancelled.state);
+            Assert.Equal("-67.36", cancelled.grossPremium);
+        }
+
+        [Fact]
+        public void ForcedCancelRollsTheBookingBack()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var voucher = Quotes.BookedPolicy(profile, authentication, "AAA", "FR", "MULTI");
+            var row = Listed(profile, authentication, voucher.ID);
+            string errorCode = "";
+
+            Assert.True(ServiceManager.CancelPolicy(profile, authentication, Selected(profile, row), "1", ref errorCode, new Policy { ConfirmationNumber = row.policyNumber }));
+
+            Assert.Equal("0", errorCode);
+            Assert.Equal("Q", Listed(profile, authentication, voucher.ID).state);
+        }
+    }
+}
