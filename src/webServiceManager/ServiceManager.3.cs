@@ -973,6 +973,7 @@ namespace Dorvarex.webServiceManager
                         ConfirmationNumber = currentPax.policyNumber.Replace("_", ".").Replace("-", ".").Replace("/", ".");
                         TotalPremiumAmount = currentPax.premiumAmount;
 
+                        strCommand.Clear();
                         Result = buildCommandTUR(ConfirmationNumber, TotalPremiumAmount, myProfile, paramPolicy, ref strCommand);
 
                         System.Collections.ObjectModel.ReadOnlyCollection<string> response = factory.SendTerminalCommand(strCommand.ToString());

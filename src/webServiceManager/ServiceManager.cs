@@ -1087,9 +1087,9 @@ namespace Dorvarex.webServiceManager
 
             try
             {
-                // Name remarks are read as dates like "05MAR80" in the invariant culture. Anything
-                // else gives an empty birth date instead of an error.
-                txt = DateTime.ParseExact(strDate, "ddMMMyy", System.Globalization.CultureInfo.InvariantCulture).ToString("dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture);
+                // Name remarks are read as dates like "05MAR80" in the invariant culture and kept
+                // as "05/03/1980". Anything else gives an empty birth date instead of an error.
+                txt = DateTime.ParseExact(strDate, "ddMMMyy", System.Globalization.CultureInfo.InvariantCulture).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -1105,8 +1105,8 @@ namespace Dorvarex.webServiceManager
 
             try
             {
-                // 05/03/80
-                txt = DateTime.ParseExact(strDate, "dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture).ToString("ddMMMyy", System.Globalization.CultureInfo.InvariantCulture);
+                // 05/03/1980
+                txt = DateTime.ParseExact(strDate, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("ddMMMyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {

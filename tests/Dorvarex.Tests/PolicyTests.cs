@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Dorvarex.Entity;
 using Dorvarex.ViewModels;
 using Dorvarex.webServiceManager;
@@ -125,6 +126,47 @@ namespace Dorvarex.Tests
 
             Assert.Equal("0", errorCode);
             Assert.Equal("Q", Listed(profile, authentication, voucher.ID).state);
+        }
+
+        [Fact]
+        public void PricingSendsTheBirthDatesOfTheBooking()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+
+            var pricing = Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher, HostBooking.ReturnFlight("05MAR80", "17NOV82"));
+
+            Assert.Contains("<birthdate>19800305</birthdate>", pricing.ippRES);
+            Assert.Contains("<birthdate>19821117</birthdate>", pricing.ippRES);
+        }
+
+        [Fact]
+        public void PerPassengerPolicyWritesOneTourSegmentPerPassenger()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.PricedQuote(profile, authentication, "BBB", "IT", "INDIV", out var voucher);
+            var ics = new List<ICS>();
+            var passengersPolicy = new List<PassengerPolicy>();
+            Assert.True(Utilitaires.doIPBREQ(profile, authentication, pricing, ref voucher, ref ics, ref passengersPolicy));
+            var policy = new Policy
+            {
+                InsuranceCopanyCodeName = "BBB",
+                InsuranceProductCodeName = "INDIV",
+                CityCode = profile.AgencyCityCode,
+                SubscriptionDate = DateTime.Now.ToString("yyyyMMdd"),
+                ConfirmationNumber = voucher.typeContrat,
+                PassengersList = passengersPolicy,
+            };
+            HostBooking.SentEntries.Clear();
+
+            Assert.True(ServiceManager.updateTURsegment(profile, policy));
+
+            var tourEntries = HostBooking.SentEntries.Where(e => e.StartsWith("0TUR")).ToList();
+            Assert.Equal(2, tourEntries.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Single(Regex.Matches(tourEntries[i], "/CF-").Cast<Match>());
+                Assert.Contains("/CF-" + passengersPolicy[i].policyNumber.Replace("-", ".") + "/", tourEntries[i]);
+            }
         }
     }
 }
