@@ -6,7 +6,6 @@ using System.Linq;
 
 using Travelport.Smartpoint.Common;
 using Travelport.Smartpoint.Controls;
-using Travelport.Smartpoint.BaseServices.PlatformService;
 using Travelport.Smartpoint.Helpers.Core;
 using Travelport.Smartpoint.Helpers.UI;
 

@@ -69,6 +69,11 @@ namespace Dorvarex.Common
                 e.Handled = false;
                 e.TerminalEntry = string.Empty;
             }
+            else if (e.TerminalEntry.StartsWith(Trigger))
+            {
+                StartWindow();
+                e.TerminalEntry = string.Empty;
+            }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,7 +10,6 @@ using Dorvarex.Entity;
 using Dorvarex.ViewModels;
 using Microsoft.VisualBasic;
 using System.Globalization;
-using System.Resources;
 using Dorvarex.webServiceManager;
 using Travelport.Smartpoint.Helpers.UI;
 

@@ -2,14 +2,11 @@ namespace Dorvarex.Views
 {
     using System;
     using System.Collections.Generic;
-    using System.Diagnostics;
     using System.Globalization;
-    using System.Resources;
     using System.Text.RegularExpressions;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Media;
-    using Dorvarex.Controller;
     using Dorvarex.Entity;
     using Dorvarex.ViewModels;
     using Dorvarex.webServiceManager;

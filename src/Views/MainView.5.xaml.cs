@@ -2,26 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Controls;
-using System.Windows.Documents;
 using System.Windows.Media;
-using System.Windows.Media.Effects;
 using System.Windows;
 using System.ComponentModel;
-using System.Windows.Threading;
-using System.Xml.Serialization;
-using System.Web;
 using System.Text.RegularExpressions;
-using System.Data;
 
-using Travelport.MvvmHelper;
-using Travelport.TravelData;
-using Travelport.TravelData.Model;
 using System.Globalization;
 using Dorvarex.Entity;
 using Dorvarex.ViewModels;
-using static Dorvarex.Entity.BAG_RequestSoapClient;
-using System.Windows.Media.Animation;
-using static Dorvarex.Entity.AssuranceVoyage_Request;
 
 namespace Dorvarex.Views
 {

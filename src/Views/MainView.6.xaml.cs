@@ -1,26 +1,12 @@
 using Dorvarex.Entity;
-using Travelport.Smartpoint;
-using Travelport.TravelData;
 using System;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
 using System.Windows.Media;
 using System.Collections;
 using System.Collections.Generic;
-using System.ServiceModel;
-using PostSaleDataWsdl;
 
-using System.Xml.Xsl;
-using Pellevex.Html;
-using System.ServiceModel.Configuration;
-using System.ServiceModel.Channels;
 using System.Text.RegularExpressions;
-using System.Windows.Media.Animation;
-
-using System.Windows.Controls.Primitives;
-using Page = System.Windows.Controls.Page;
 
 namespace Dorvarex.Views
 {

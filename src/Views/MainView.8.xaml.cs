@@ -1,25 +1,9 @@
 namespace Dorvarex.Views
 {
-    using System;
     using System.Windows;
     using System.Windows.Controls;
-    using System.ServiceModel;
-    using Travelport.Smartpoint;
-    using Dorvarex.Entity;
     using Dorvarex.webServiceManager;
     using System.Windows.Input;
-    using System.Windows.Media.Animation;
-    using System.Security.Cryptography.X509Certificates;
-    using System.Security.Cryptography;
-    using System.Windows.Threading;
-    using System.Xml.Serialization;
-    using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
-
-    using Travelport.MvvmHelper;
-    using Travelport.TravelData;
-    using TravelData = Travelport.TravelData;
-    using Microsoft.VisualBasic;
 
     public partial class MainView : UserControl
     {

@@ -1,17 +1,7 @@
 using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Controls;
-using System.Xml.Serialization;
-using System.Windows.Documents;
-using System.Windows.Media.Animation;
-using System.Windows.Ink;
-using System.Windows.Shell;
-
-using Travelport.Smartpoint;
 
 
 using Dorvarex.Entity;
-using Dorvarex.Common;
 
 namespace Dorvarex.Views
 {

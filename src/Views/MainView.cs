@@ -1,13 +1,7 @@
 using System;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Travelport.Smartpoint;
-using Travelport.Smartpoint.Helpers;
-using Travelport.Smartpoint.Smartpoint;
-using Travelport.Smartpoint.Smartpoint.Air;
-using Travelport.Smartpoint.Smartpoint.CI;
 using Dorvarex.Entity;
 using Dorvarex.ViewModels;
 

@@ -2,18 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 using Dorvarex.webServiceManager;
 using Dorvarex.Entity;
 
-using Travelport.MvvmHelper;
-using Travelport.MvvmHelper.IoC;
 using System.Collections;
 using System.Windows.Threading;
 using System.ComponentModel;
-using Microsoft.Win32;
-using Microsoft.VisualBasic;
-using Dorvarex.Entity.Smartpoint;
 
 namespace Dorvarex.Views
 {
@@ -22,22 +16,7 @@ namespace Dorvarex.Views
     /// </summary>
     public partial class MainView : UserControl
     {
-        public static Profile myProfile;
-
         public string codeLangue = "EN";
-        public static Authentication paramAuthenitcation;
-
-        //Pricing Request Data
-        //Pax
-        public static List<Passenger> lvPassengers;
-
-        //OtherTripType
-        public static List<OtherTripType> lvOtherTripType;
-
-        //Subscriber
-        public static Subscriber paramSubscriber;
-
-        public static PricingRequestData paramPricingREquestData;
 
         public string globalCodeCompany = "";
         public string globalCodePays = "";
@@ -46,8 +25,6 @@ namespace Dorvarex.Views
         public string globalTypeCommssionProduit = "";
         public List<string> globalISHOListExtensionCode = new List<string>();
         private string globIshoppingMode = "";
-        public static int nbItemIsho;
-        public static Hashtable dicoCompProductList;
 
         public MainView()
         {
