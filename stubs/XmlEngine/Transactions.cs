@@ -1,6 +1,6 @@
 // Stand-in for the remote XML insurance engine: the <brasavan> functions carried by the Transaction
-// operation, with a small fixed catalogue of companies and products and the policies booked since
-// the server started, kept in memory.
+// operation, with a small fixed catalogue of companies and products and the policies booked (or
+// pending behind a payment link) since the server started, kept in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +14,7 @@ namespace XmlEngine
         class Company
         {
             public string Code, Country, Name;
+            public bool DeepLink;              // sells through payment links
         }
 
         class Product
@@ -39,7 +40,7 @@ namespace XmlEngine
         static readonly Company[] Companies =
         {
             new Company { Code = "AAA", Country = "FR", Name = "Assur Voyage" },
-            new Company { Code = "BBB", Country = "IT", Name = "Viaggi Sicuri" },
+            new Company { Code = "BBB", Country = "IT", Name = "Viaggi Sicuri", DeepLink = true },
         };
 
         static readonly Product[] Products =
@@ -185,7 +186,8 @@ namespace XmlEngine
             switch (V(p, "object"))
             {
                 case "CHK_PENDING":
-                    // Deep-link bookings are never made here, so nothing is pending.
+                    body = string.Join(";", bookings.Where(b => b.Field("pnrNumber") == V(p, "body") && b.Field("policyNumber").StartsWith("DLK-"))
+                        .Select(b => b.Field("idTransaction")));
                     break;
                 case "INSURED":
                     Booking insured = bookings.FirstOrDefault(b => b.Field("policyNumber") == V(p, "body"));
@@ -263,8 +265,13 @@ namespace XmlEngine
             list.Add(new XElement("discounts", Discounts.Keys.Where(k => k != "FAM").Select(k =>
                 new XElement("discount", new XAttribute("ref", k), k == "SEN" ? "Senior" : "Student"))));
             list.Add(new XElement("documentIdList", "PP-Passport;ID-Identity card;"));
-            foreach (string family in products.Select(pr => pr.Family).Distinct())
+            foreach (string family in Products.Select(pr => pr.Family).Distinct())
                 list.Add(new XElement("productISHO", family));
+            Company company = Companies.First(c => c.Code == products[0].Company);
+            list.Add(new XElement("TASlink", new XAttribute("email", "Y"), Url("tas/" + V(p, "agency", "idAgency"))));
+            if (company.DeepLink) list.Add(new XElement("deepLink", "1"));
+            list.Add(new XElement("help", new XAttribute("ref", company.Name),
+                string.Join("/cr1", products.Select(pr => pr.Name + ": " + pr.Rate.ToString(Inv) + "% of the trip value"))));
             foreach (Product pr in products)
                 list.Add(new XElement("product",
                     new XElement("code", pr.Code),
@@ -326,6 +333,10 @@ namespace XmlEngine
             insurance.SetElementValue("grossPremium", premium[0]);
             insurance.SetElementValue("premiumWithoutCom", premium[1]);
             SetPassengerPremiums(list, premium);
+            // A quote sent as a payment link is kept as a pending policy of the PNR, numbered "DLK-...".
+            if (V(insurance, "supplementaryInfo", "suppInfo") == "DEEPLINK")
+                Book(list, pr, "DLK-" + NewPolicyNumber(pr), (V(list, "travel", "subscriber", "lastName") + " " + V(list, "travel", "subscriber", "firstName")).Trim(),
+                    list.Elements("passenger").Count(), premium[0], premium[1], list.Elements("passenger").Select(x => V(x, "lastName") + "/" + V(x, "firstName")).ToList());
             return list;
         }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Dorvarex.Entity;
 using Dorvarex.webServiceManager;
+using Travelport.TravelData;
 using Xunit;
 
 namespace Dorvarex.Tests
@@ -33,9 +34,28 @@ namespace Dorvarex.Tests
 
             Assert.Equal(new[] { "ANNUL-Cancellation", "MULTI-Multirisk", "ASSIST-Assistance" }, products.ConvertAll(p => p.CodeName));
             Assert.Equal(new[] { "SPORT", "CAPITAL" }, products[1].OptionalGurantee.ConvertAll(g => g.Code));
-            Assert.Equal("[ANN][MUL][ASS]", pricing.typeProduitISHO);
+            Assert.Equal("[ANN][MUL][ASS][BAG][PKG]", pricing.typeProduitISHO);
             Assert.Equal(new[] { "SEN", "STU" }, reductionCodes.ConvertAll(r => r.Code));
             Assert.Equal(new[] { "PP", "ID" }, documentTypes.ConvertAll(d => d.Code));
+        }
+
+        [Fact]
+        public void FailedPnrCheckGetsTheAgencyTasLink()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            HostBooking.Use(new BookingFile { RecordLocator = "K7QX2P" });
+            var pricing = new PricingRequestData();
+            var passengers = new List<Passenger>();
+            var subscriber = new Subscriber();
+            var otherTripTypes = new List<OtherTripType>();
+            Assert.False(ServiceManager.checkPNR(ref profile, authentication, ref pricing, ref passengers, ref subscriber, ref otherTripTypes));
+            var reductionCodes = new List<dataList>();
+            var documentTypes = new List<dataList>();
+
+            ServiceManager.GetProducts(ref profile, authentication, ref pricing, "AAA", "FR", ref reductionCodes, ref documentTypes);
+
+            Assert.Matches(@"^http://127\.0\.0\.1:\d+/tas/" + profile.agencyCode + "$", pricing.TASlink);
+            Assert.True(pricing.sendTASlink);
         }
 
         [Fact]

@@ -28,9 +28,10 @@ namespace Dorvarex.Tests
         }
 
         /// <summary>
-        /// A quote priced through doIPPREQ for one product of one company, as doExecIPPREQ prepares it.
+        /// A quote priced through doIPPREQ for one product of one company, as doExecIPPREQ prepares it
+        /// (sendDeepLink sets the comment "DEEPLINK").
         /// </summary>
-        public static PricingRequestData PricedQuote(Profile profile, Authentication authentication, string company, string country, string product, out Voucher voucher, BookingFile booking = null)
+        public static PricingRequestData PricedQuote(Profile profile, Authentication authentication, string company, string country, string product, out Voucher voucher, BookingFile booking = null, string comment = "")
         {
             var pricing = Trip(profile, authentication, booking);
             var reductionCodes = new List<dataList>();
@@ -41,7 +42,7 @@ namespace Dorvarex.Tests
             pricing.CompanyCountry = country;
             pricing.ProductCode = product;
             pricing.OptionalGuaranteeList = new List<string>();
-            pricing.SupplementaryInfo = new SupInformation { appraisalNumber = "", Beneficiary = "", Replacement = "", BabySitter = "", Comment = "" };
+            pricing.SupplementaryInfo = new SupInformation { appraisalNumber = "", Beneficiary = "", Replacement = "", BabySitter = "", Comment = comment };
             pricing.isFOPdisabled = "0";
             pricing.ReductionCode = "";
 
