@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using Dorvarex.Entity;
 using Dorvarex.ViewModels;
 using Dorvarex.webServiceManager;
+using Travelport.TravelData;
 using Xunit;
 
 namespace Dorvarex.Tests
@@ -167,6 +168,51 @@ namespace Dorvarex.Tests
                 Assert.Single(Regex.Matches(tourEntries[i], "/CF-").Cast<Match>());
                 Assert.Contains("/CF-" + passengersPolicy[i].policyNumber.Replace("-", ".") + "/", tourEntries[i]);
             }
+        }
+
+        [Fact]
+        public void ModifyingRebooksThePolicyWithItsNewPremium()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            string policyNumber = Quotes.BookedPolicy(profile, authentication, "AAA", "FR", "MULTI").ID;
+            var pricing = Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
+            // bt_modifyPolicy and doModifyPolicy, then doExecIPPREQ with the winter sports guarantee ticked.
+            profile.popupCancelModify = "MODIFY";
+            pricing.ippRES = "";
+            pricing.policyNumber = policyNumber;
+            pricing.isFOPdisabled = "1";
+            pricing.OptionalGuaranteeList = new List<string> { "SPORT" };
+            var ics = new List<ICS>();
+            var passengersPolicy = new List<PassengerPolicy>();
+
+            Assert.True(Utilitaires.doIPPREQ(profile, authentication, pricing, ref voucher, ref ics));
+            Assert.True(Utilitaires.doIPBREQ(profile, authentication, pricing, ref voucher, ref ics, ref passengersPolicy));
+
+            Assert.Equal(policyNumber, voucher.ID);
+            var row = Listed(profile, authentication, policyNumber);
+            Assert.Equal("[SPORT]", row.extension);
+            Assert.Equal("77.16", row.grossPremium);
+        }
+
+        [Fact]
+        public void BackOfficeSaveCreatesAPnrAndAttachesItToThePolicy()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            string policyNumber = Quotes.BookedPolicy(profile, authentication, "AAA", "FR", "MULTI").ID;
+            var company = ServiceManager.GetCompanies(ref profile, authentication)[0];
+            string listPax = "", numTel = "", body = "", type = "";
+            // The host's new booking, which the name entries fill.
+            HostBooking.Use(new BookingFile { RecordLocator = "M3RT8W" });
+            HostBooking.SentEntries.Clear();
+
+            ServiceManager.doSendChkData(authentication, new SendMail { emailAddress = Dico.GetValue<string>("contactBrasavan"), emailObject = "INSURED",
+                companyProduct = company.Code + company.Country, emailBody = policyNumber }, ref listPax, ref numTel);
+            Assert.True(ServiceManager.createPnr(profile, listPax, numTel, 0));
+            ServiceManager.doSendChkData(authentication, new SendMail { emailAddress = Dico.GetValue<string>("contactBrasavan"), emailObject = "SAVE_PNR_NUMBER",
+                type = ServiceManager.getPNRnumber(), companyProduct = company.Code + company.Country, emailBody = policyNumber }, ref body, ref type);
+
+            Assert.Equal(new[] { "N.SMITH/JOHN", "N.SMITH/JANE" }, HostBooking.SentEntries.Where(e => e.StartsWith("N.")));
+            Assert.Equal("M3RT8W", Listed(profile, authentication, policyNumber).pnrNumber);
         }
     }
 }

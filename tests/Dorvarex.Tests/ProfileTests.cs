@@ -41,5 +41,21 @@ namespace Dorvarex.Tests
 
             Assert.NotEqual("OK", profile.LicenceKey);
         }
+
+        [Fact]
+        public void SavingTheProfileSwitchesItsCurrency()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            // bt_saveProfile: language, "[UPDATE]" and the currency, training box unticked, decimal separator.
+            profile.LanguageCodeUsed = "FR";
+            profile.CurrencyCode = "[UPDATE]USD";
+            profile.Mode = "1";
+            profile.DecimalPoint = ",";
+
+            Assert.True(ServiceManager.updateProfile(ref profile, authentication));
+
+            Assert.Equal("USD", profile.CurrencyCode);
+            Assert.Equal("FR", profile.LanguageCodeUsed);
+        }
     }
 }
