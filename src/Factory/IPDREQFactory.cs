@@ -148,9 +148,8 @@ namespace Dorvarex.Factory
                     sb.AppendLine("<passenger>");
                     sb.AppendLine(string.Format("<firstName>{0}</firstName>", XmlValue(item.Firstname)));
                     sb.AppendLine(string.Format("<lastName>{0}</lastName>", XmlValue(item.Lastname)));
-                    // Unlike the pricing request, the "dd/mm/yyyy" mask is not filtered here, so
-                    // an unfilled mask makes ParseExact throw.
-                    if (!string.IsNullOrEmpty(item.Birthdate))
+                    // As in the pricing request, the unfilled "dd/mm/yyyy" mask is skipped.
+                    if (!string.IsNullOrEmpty(item.Birthdate) && item.Birthdate != "dd/mm/yyyy")
                         sb.AppendLine(string.Format("<birthdate>{0}</birthdate>", DateTime.ParseExact(item.Birthdate, "dd/MM/yyyy",
                             System.Globalization.CultureInfo.InvariantCulture).ToString("yyyyMMdd")));
                     sb.AppendLine(string.Format("<type>{0}</type>", XmlValue(item.Type)));

@@ -147,9 +147,9 @@ namespace Dorvarex.Factory
                 stringBuilder.AppendLine("<passenger>");
                 stringBuilder.AppendLine($"<firstName>{SecurityElement.Escape(passenger.Firstname)}</firstName>");
                 stringBuilder.AppendLine($"<lastName>{SecurityElement.Escape(passenger.Lastname)}</lastName>");
-                // Birthdate must be in dd/MM/yyyy form or ParseExact throws; 25/12/1980 becomes
-                // 19801225.
-                if (!String.IsNullOrEmpty(passenger.Birthdate)) stringBuilder.AppendLine($"<birthdate>{DateTime.ParseExact(passenger.Birthdate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("yyyyMMdd")}</birthdate>");
+                // The unfilled "dd/mm/yyyy" mask is skipped; any other Birthdate must be in
+                // dd/MM/yyyy form or ParseExact throws; 25/12/1980 becomes 19801225.
+                if (!String.IsNullOrEmpty(passenger.Birthdate) && passenger.Birthdate != "dd/mm/yyyy") stringBuilder.AppendLine($"<birthdate>{DateTime.ParseExact(passenger.Birthdate, "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("yyyyMMdd")}</birthdate>");
                 stringBuilder.AppendLine($"<type>{SecurityElement.Escape(passenger.Type)}</type>");
                 stringBuilder.AppendLine($"<genre>{webServiceManager.ServiceManager.GetXmlGender(passenger.Gender)}</genre>");
                 // Each passenger's price follows the same comma handling and times-1000 scaling as

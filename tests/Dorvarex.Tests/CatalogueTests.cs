@@ -59,6 +59,24 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
+        public void AnUnaskedBirthDateStillListsProductsAndQuotes()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.Trip(profile, authentication);
+            pricing.PassengersList[0].Birthdate = "dd/mm/yyyy";
+            var companies = ServiceManager.GetCompanies(ref profile, authentication);
+            var reductionCodes = new List<dataList>();
+            var documentTypes = new List<dataList>();
+            int companiesQuoted = 0;
+
+            var products = ServiceManager.GetProducts(ref profile, authentication, ref pricing, "AAA", "FR", ref reductionCodes, ref documentTypes);
+            var quotations = ServiceManager.GetQuotationlist("MUL", profile, authentication, pricing, companies, ref companiesQuoted);
+
+            Assert.Equal(3, products.Count);
+            Assert.Equal("AAAFR/MULTI-Multirisk", Assert.Single(quotations).companyProductCode);
+        }
+
+        [Fact]
         public void QuotationsOfAFamilyArePricedFromTheTripValue()
         {
             Engine.SignIn(out var profile, out var authentication);
