@@ -433,11 +433,12 @@ private void cb_DropDownClosed(object sender, EventArgs e)
 
             case "chkGroup": // Adultes
 
-              // Switching group mode clears the group name and the previous company, so the next
-              // company click reloads products instead of reusing the earlier selection.
+              // Switching group mode clears the group name, the previous company and the products
+              // cached under the other mode, so the next company click reloads products.
               txt_groupName.Text = "";
               tabVoucher.IsEnabled = false;
               paramPricingREquestData.previousCompanySelected = "";
+              dicoCompProductList.Clear();
 
               if (cb.IsChecked == true)
                 {
@@ -538,7 +539,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
     if (dicoCompProductList.ContainsKey(globalCodeCompany + globalCodePays))
            {
                // Products are cached per company code plus country, so each company costs one
-               // service call per session; an empty list is cached too.
+               // service call per group mode; an empty list is cached too.
                productList = (List<Product>)dicoCompProductList[globalCodeCompany + globalCodePays];
            }
       else

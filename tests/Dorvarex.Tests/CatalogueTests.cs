@@ -59,6 +59,20 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
+        public void GroupModeListsOnlyTheGroupProducts()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.Trip(profile, authentication);
+            profile.Group = "1";
+            var reductionCodes = new List<dataList>();
+            var documentTypes = new List<dataList>();
+
+            var products = ServiceManager.GetProducts(ref profile, authentication, ref pricing, "BBB", "IT", ref reductionCodes, ref documentTypes);
+
+            Assert.Equal(new[] { "GRUPPO-Group cover" }, products.ConvertAll(p => p.CodeName));
+        }
+
+        [Fact]
         public void AnUnaskedBirthDateStillListsProductsAndQuotes()
         {
             Engine.SignIn(out var profile, out var authentication);
