@@ -72,12 +72,13 @@ namespace Dorvarex.Views
                                     // with the agency's own separator, so "12.50" becomes "12,50"
                                     // for a profile using a comma.
                                     txt_primeNet.Text = (Int32.Parse(paramPricingREquestData.premiumWithoutCom) / 1000d).ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
-                                    txt_grossPremium.Text = (Int32.Parse(paramPricingREquestData.grossPremiumWanted) / 1000d).ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
+                                    if (!String.IsNullOrEmpty(paramPricingREquestData.grossPremiumWanted))
+                                        txt_grossPremium.Text = (Int32.Parse(paramPricingREquestData.grossPremiumWanted) / 1000d).ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
                                     // When the net and gross premiums shown differ, a custom
                                     // commission was applied earlier. The commission choice is set
                                     // back to its second entry and the gross amount is shown so
                                     // the agent sees the previous setting again.
-                                    if (txt_primeNet.Text != txt_grossPremium.Text)
+                                    if (!String.IsNullOrEmpty(paramPricingREquestData.grossPremiumWanted) && txt_primeNet.Text != txt_grossPremium.Text)
                                     {
                                         cb_comLibre.SelectedIndex = 1;
                                         txt_tauxCommission.Text = txt_grossPremium.Text;
