@@ -728,8 +728,10 @@ namespace Dorvarex.Views
                     case "dgPassengers":
                         imbBtApplyTripPriceToAllPax.Visibility = Visibility.Hidden;
                         // The "apply trip price to all" button is shown only when the clicked cell
-                        // is in display column 5.
-                        if (dgPassengers.CurrentCell.Column.DisplayIndex.ToString() == "5") imbBtApplyTripPriceToAllPax.Visibility = Visibility.Visible;
+                        // is in display column 5. This grid is wired on PreviewMouseLeftButtonUp, as
+                        // the trip-price TextBox marks MouseLeftButtonUp handled; a click on a header
+                        // or the empty part of the grid may then find no current column.
+                        if (dgPassengers.CurrentCell.Column != null && dgPassengers.CurrentCell.Column.DisplayIndex.ToString() == "5") imbBtApplyTripPriceToAllPax.Visibility = Visibility.Visible;
                         break;
                     case "dgIshoping":
                         // SelectedItems[0] is read without a count check, so this needs a selected
