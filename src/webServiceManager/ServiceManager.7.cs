@@ -13,9 +13,10 @@ namespace Dorvarex.webServiceManager
             string url = Environment.GetEnvironmentVariable("XBE_URL");
             if (String.IsNullOrEmpty(url)) url = "https://www.xmlengine.example/wsXBE_TVP/XmlService.asmx";
             BasicHttpBinding myBinding = new BasicHttpBinding(url.StartsWith("http://") ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
-            // Int32.MaxValue lifts the default receive limit, so large replies are accepted
-            // instead of failing with a quota error.
+            // Int32.MaxValue and the maximal reader quotas lift the default receive limits, so
+            // large replies are accepted instead of failing with a quota error.
             myBinding.MaxReceivedMessageSize = Int32.MaxValue;
+            myBinding.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
             EndpointAddress myEndPoint = new EndpointAddress(url);
             BrasavanXmlEngineWsSoapClient wsClient = new BrasavanXmlEngineWsSoapClient(myBinding, myEndPoint);
             
