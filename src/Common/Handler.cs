@@ -129,9 +129,12 @@ namespace Dorvarex.Common
         /// <param name="e"></param>
         private void SpWindow_Closed(object sender, EventArgs e)
         {
-            // Unsubscribing and clearing both fields makes the next StartWindow build a fresh
-            // window instead of activating a closed one.
-            spWindow.Closed -= SpWindow_Closed;
+            // The closed window is unsubscribed. When it is the one the fields hold, clearing both
+            // fields makes the next StartWindow build a fresh window instead of activating a
+            // closed one; a window that #INS opened since then is left in place.
+            ISmartDialogWindow closedWindow = (ISmartDialogWindow)sender;
+            closedWindow.Closed -= SpWindow_Closed;
+            if (closedWindow != spWindow) return;
             csWindow = null;
             spWindow = null;
             Environment.SetEnvironmentVariable("csWindow", "Closed");
