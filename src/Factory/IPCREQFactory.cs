@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using Dorvarex.Entity;
 
@@ -13,42 +14,42 @@ namespace Dorvarex.Factory
             myRequest.AppendLine("  <transaction>");
             myRequest.AppendLine("    <action function=\"IPC\" />");
             myRequest.AppendLine("    <authentication>");
-            myRequest.AppendLine(string.Format("<user>{0}</user>", paramAuthenitcation.userID));
-            myRequest.AppendLine(string.Format("<password>{0}</password>", paramAuthenitcation.pwd));
+            myRequest.AppendLine(string.Format("<user>{0}</user>", SecurityElement.Escape(paramAuthenitcation.userID)));
+            myRequest.AppendLine(string.Format("<password>{0}</password>", SecurityElement.Escape(paramAuthenitcation.pwd)));
             myRequest.AppendLine("    </authentication>");
             myRequest.AppendLine("    <parameters>");
             myRequest.AppendLine("      <listElementIPC>");
             myRequest.AppendLine("<header>");
-            myRequest.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", myProfile.codeGds));
+            myRequest.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", SecurityElement.Escape(myProfile.codeGds)));
             myRequest.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
             myRequest.AppendLine(string.Format("<sysdate>{0}</sysdate>",DateTime.Now.ToString("yyyyMMdd")));
             myRequest.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
-            myRequest.AppendLine(string.Format("<mode>{0}</mode>", myProfile.Mode));
-            myRequest.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", token));
+            myRequest.AppendLine(string.Format("<mode>{0}</mode>", SecurityElement.Escape(myProfile.Mode)));
+            myRequest.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", SecurityElement.Escape(token)));
             myRequest.AppendLine("              <searching>");
             if (!string.IsNullOrEmpty(myProfile.Group))
                 myRequest.AppendLine(string.Format("<group>{0}</group>", myProfile.Group));
-            myRequest.AppendLine(string.Format("    <type>{0}</type>",paramIPCRequestData.type));
+            myRequest.AppendLine(string.Format("    <type>{0}</type>",SecurityElement.Escape(paramIPCRequestData.type)));
             if (!string.IsNullOrEmpty(paramIPCRequestData.subscriptionDate))
             {
-                myRequest.AppendLine(string.Format("    <date>{0}</date>",paramIPCRequestData.subscriptionDate));
+                myRequest.AppendLine(string.Format("    <date>{0}</date>",SecurityElement.Escape(paramIPCRequestData.subscriptionDate)));
             }
-            myRequest.AppendLine(string.Format("    <name>{0}</name>",paramIPCRequestData.subscriberName));
-            myRequest.AppendLine(string.Format("    <policyNumber>{0}</policyNumber>",paramIPCRequestData.numPolicy));
+            myRequest.AppendLine(string.Format("    <name>{0}</name>",SecurityElement.Escape(paramIPCRequestData.subscriberName)));
+            myRequest.AppendLine(string.Format("    <policyNumber>{0}</policyNumber>",SecurityElement.Escape(paramIPCRequestData.numPolicy)));
             if(!string.IsNullOrEmpty(paramIPCRequestData.pnrNumber))
-                myRequest.AppendLine(string.Format("<pnrNumber>{0}</pnrNumber>", paramIPCRequestData.pnrNumber));
+                myRequest.AppendLine(string.Format("<pnrNumber>{0}</pnrNumber>", SecurityElement.Escape(paramIPCRequestData.pnrNumber)));
             myRequest.AppendLine("              </searching>");
             myRequest.AppendLine("        </header>");
             myRequest.AppendLine("        <agency>");
-            myRequest.AppendLine(string.Format("<idAgency>{0}</idAgency>", myProfile.agencyCode));
+            myRequest.AppendLine(string.Format("<idAgency>{0}</idAgency>", SecurityElement.Escape(myProfile.agencyCode)));
             myRequest.AppendLine("          <iataCode>000000000</iataCode>");
-            myRequest.AppendLine(string.Format("<country>{0}</country>",myProfile.CountryCode));
-            myRequest.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", myProfile.SignIN));
-            myRequest.AppendLine(string.Format("<language>{0}</language>", myProfile.LanguageCodeUsed));
+            myRequest.AppendLine(string.Format("<country>{0}</country>",SecurityElement.Escape(myProfile.CountryCode)));
+            myRequest.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", SecurityElement.Escape(myProfile.SignIN)));
+            myRequest.AppendLine(string.Format("<language>{0}</language>", SecurityElement.Escape(myProfile.LanguageCodeUsed)));
             myRequest.AppendLine("        </agency>");
             if (!string.IsNullOrEmpty(paramIPCRequestData.companyCode))
             {
-                myRequest.AppendLine(string.Format("    <company code=\"{0}\" country=\"{1}\" />",paramIPCRequestData.companyCode ,paramIPCRequestData.companyCountryCode));
+                myRequest.AppendLine(string.Format("    <company code=\"{0}\" country=\"{1}\" />",SecurityElement.Escape(paramIPCRequestData.companyCode) ,SecurityElement.Escape(paramIPCRequestData.companyCountryCode)));
             }
             myRequest.AppendLine("      </listElementIPC>");
             myRequest.AppendLine("    </parameters>");

@@ -28,28 +28,28 @@ namespace Dorvarex.Factory
             sb.AppendLine("<transaction>");
             sb.AppendLine("<action function=\"IPD\"/>");
             sb.AppendLine("<authentication>");
-            sb.AppendLine(string.Format("<user>{0}</user>", paramAuthenitcation.userID));
-            sb.AppendLine(string.Format("<password>{0}</password>", paramAuthenitcation.pwd));
+            sb.AppendLine(string.Format("<user>{0}</user>", XmlValue(paramAuthenitcation.userID)));
+            sb.AppendLine(string.Format("<password>{0}</password>", XmlValue(paramAuthenitcation.pwd)));
             sb.AppendLine("</authentication>");
             sb.AppendLine("<parameters>");
             sb.AppendLine("<listElementIPD>");
             sb.AppendLine("<header>");
-            sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", myProfile.codeGds));
+            sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", XmlValue(myProfile.codeGds)));
             sb.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
             sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", DateTime.Now.ToString("yyyyMMdd")));
             sb.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
-            sb.AppendLine(string.Format("<mode>{0}</mode>", myProfile.Mode));
+            sb.AppendLine(string.Format("<mode>{0}</mode>", XmlValue(myProfile.Mode)));
             if (myProfile.Group == "1")
                 sb.AppendLine(string.Format("<group>{0}</group>", myProfile.Group));
-            sb.AppendLine(string.Format("<idTransaction>{0}</idTransaction>",id));
+            sb.AppendLine(string.Format("<idTransaction>{0}</idTransaction>",XmlValue(id)));
             sb.AppendLine("</header>");
             sb.AppendLine("<agency>");
-            sb.AppendLine(string.Format("<idAgency>{0}</idAgency>", myProfile.agencyCode));
+            sb.AppendLine(string.Format("<idAgency>{0}</idAgency>", XmlValue(myProfile.agencyCode)));
             sb.AppendLine(string.Format("          <iataCode>000000000</iataCode>"));
-            sb.AppendLine(string.Format("<country>{0}</country>", myProfile.CountryCode));
-            sb.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", myProfile.SignIN));
-            sb.AppendLine(string.Format("<currency>{0}</currency>", myProfile.CurrencyCode));
-            sb.AppendLine(string.Format("<language>{0}</language>", myProfile.LanguageCodeUsed));
+            sb.AppendLine(string.Format("<country>{0}</country>", XmlValue(myProfile.CountryCode)));
+            sb.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", XmlValue(myProfile.SignIN)));
+            sb.AppendLine(string.Format("<currency>{0}</currency>", XmlValue(myProfile.CurrencyCode)));
+            sb.AppendLine(string.Format("<language>{0}</language>", XmlValue(myProfile.LanguageCodeUsed)));
             sb.AppendLine("</agency>");
             sb.AppendLine(string.Format("<company code=\"{0}\" country=\"{1}\"/>",XmlValue(codeCompany),XmlValue(codePays)));
             // Without a departure date the whole travel and passenger section is left out, leaving

@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using Dorvarex.Entity;
 
@@ -22,30 +23,30 @@ namespace Dorvarex.Factory
 			sb.AppendLine("  <transaction>");
 			sb.AppendLine("    <action function=\"IPV\" />");
 			sb.AppendLine("    <authentication>");
-			sb.AppendLine(string.Format("<user>{0}</user>", paramAuthenitcation.userID));
-			sb.AppendLine(string.Format("<password>{0}</password>", paramAuthenitcation.pwd));
+			sb.AppendLine(string.Format("<user>{0}</user>", SecurityElement.Escape(paramAuthenitcation.userID)));
+			sb.AppendLine(string.Format("<password>{0}</password>", SecurityElement.Escape(paramAuthenitcation.pwd)));
 			sb.AppendLine("    </authentication>");
 			sb.AppendLine("    <parameters>");
 			sb.AppendLine("      <listElementIPV>");
 
 			sb.AppendLine("<header>");
-			sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", myProfile.codeGds));
+			sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", SecurityElement.Escape(myProfile.codeGds)));
 			sb.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
 			sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", DateTime.Now.ToString("yyyyMMdd")));
 			sb.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
-			sb.AppendLine(string.Format("<mode>{0}</mode>", myProfile.Mode));
-			sb.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", id));
+			sb.AppendLine(string.Format("<mode>{0}</mode>", SecurityElement.Escape(myProfile.Mode)));
+			sb.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", SecurityElement.Escape(id)));
 			sb.AppendLine("        </header>");
 
 			sb.AppendLine("        <agency>");
-			sb.AppendLine(string.Format("<idAgency>{0}</idAgency>", myProfile.agencyCode));
+			sb.AppendLine(string.Format("<idAgency>{0}</idAgency>", SecurityElement.Escape(myProfile.agencyCode)));
 			// The IATA code is a fixed placeholder here rather than the profile value used in the
 			// pricing request.
 			sb.AppendLine(string.Format("          <iataCode>000000000</iataCode>"));
-			sb.AppendLine(string.Format("<country>{0}</country>", myProfile.CountryCode));
-			sb.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", myProfile.SignIN));
-			sb.AppendLine(string.Format("<currency>{0}</currency>", myProfile.CurrencyCode));
-			sb.AppendLine(string.Format("<language>{0}</language>", myProfile.LanguageCodeUsed));
+			sb.AppendLine(string.Format("<country>{0}</country>", SecurityElement.Escape(myProfile.CountryCode)));
+			sb.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", SecurityElement.Escape(myProfile.SignIN)));
+			sb.AppendLine(string.Format("<currency>{0}</currency>", SecurityElement.Escape(myProfile.CurrencyCode)));
+			sb.AppendLine(string.Format("<language>{0}</language>", SecurityElement.Escape(myProfile.LanguageCodeUsed)));
 			sb.AppendLine("        </agency>");
 
 			sb.AppendLine("      </listElementIPV>");

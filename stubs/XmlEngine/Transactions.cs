@@ -77,8 +77,6 @@ namespace XmlEngine
         string Transaction(string request)
         {
             if (string.IsNullOrEmpty(request)) throw new ArgumentException("Empty request");
-            // Some requests carry their values unescaped: a bare '&' is read as text.
-            request = Regex.Replace(request, "&(?!(amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);)", "&amp;");
             XElement transaction = XElement.Parse(request).Element("transaction");
             if (transaction == null) throw new ArgumentException("No transaction");
             string function = (string)transaction.Elements("action").Attributes("function").FirstOrDefault() ?? "";
