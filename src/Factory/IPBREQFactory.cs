@@ -24,8 +24,9 @@ namespace Dorvarex.Factory
             myRequest.AppendLine("<header>");
             myRequest.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", SecurityElement.Escape(myProfile.codeGds)));
             myRequest.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
-            myRequest.AppendLine(string.Format("<sysdate>{0}</sysdate>", DateTime.Now.ToString("yyyyMMdd")));
-            myRequest.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
+            DateTime now = DateTime.Now;
+            myRequest.AppendLine(string.Format("<sysdate>{0}</sysdate>", now.ToString("yyyyMMdd")));
+            myRequest.AppendLine(string.Format("<systime>{0}</systime>", now.ToString("HHmm")));
             myRequest.AppendLine(string.Format("<mode>{0}</mode>", SecurityElement.Escape(myProfile.Mode)));
             if (myProfile.Group == "1")
                 myRequest.AppendLine(string.Format("<group>{0}</group>", myProfile.Group));

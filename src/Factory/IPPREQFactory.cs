@@ -38,8 +38,9 @@ namespace Dorvarex.Factory
 				sb.AppendLine("<header>");
 				sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", XmlValue(myProfile.codeGds)));
 				sb.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
-				sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", DateTime.Now.ToString("yyyyMMdd")));
-				sb.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
+				DateTime now = DateTime.Now;
+				sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", now.ToString("yyyyMMdd")));
+				sb.AppendLine(string.Format("<systime>{0}</systime>", now.ToString("HHmm")));
 				sb.AppendLine(string.Format("<mode>{0}</mode>", XmlValue(myProfile.Mode)));
                 // The group element is sent only when the profile flag is exactly "1".
                 if (myProfile.Group == "1")

@@ -32,8 +32,9 @@ namespace Dorvarex.Factory
 			sb.AppendLine("<header>");
 			sb.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", SecurityElement.Escape(myProfile.codeGds)));
 			sb.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
-			sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", DateTime.Now.ToString("yyyyMMdd")));
-			sb.AppendLine(string.Format("<systime>{0}</systime>", DateTime.Now.ToString("HHmm")));
+			DateTime now = DateTime.Now;
+			sb.AppendLine(string.Format("<sysdate>{0}</sysdate>", now.ToString("yyyyMMdd")));
+			sb.AppendLine(string.Format("<systime>{0}</systime>", now.ToString("HHmm")));
 			sb.AppendLine(string.Format("<mode>{0}</mode>", SecurityElement.Escape(myProfile.Mode)));
 			sb.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", SecurityElement.Escape(id)));
 			sb.AppendLine("        </header>");

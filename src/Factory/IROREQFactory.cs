@@ -31,8 +31,9 @@ namespace Dorvarex.Factory
             stringBuilder.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
             // Date and time are read from the local clock in two separate calls, so a request
             // built across midnight can pair a new date with an old time.
-            stringBuilder.AppendLine(string.Format("<sysdate>{0}</sysdate>", System.DateTime.Now.ToString("yyyyMMdd")));
-            stringBuilder.AppendLine(string.Format("<systime>{0}</systime>", System.DateTime.Now.ToString("HHmm")));
+            System.DateTime now = System.DateTime.Now;
+            stringBuilder.AppendLine(string.Format("<sysdate>{0}</sysdate>", now.ToString("yyyyMMdd")));
+            stringBuilder.AppendLine(string.Format("<systime>{0}</systime>", now.ToString("HHmm")));
             stringBuilder.AppendLine(string.Format("<mode>{0}</mode>", SecurityElement.Escape(myProfile.Mode)));
             stringBuilder.AppendLine(string.Format("<idTransaction>{0}</idTransaction>", SecurityElement.Escape(paramIPCRequestData.idTransaction)));
             // The rollback type is fixed in this request and is not taken from

@@ -37,8 +37,9 @@ namespace Dorvarex.Factory
             stringBuilder.AppendLine("<header>");
             stringBuilder.AppendLine($"<GDSOrigin>{SecurityElement.Escape(myProfile.codeGds)}</GDSOrigin>");
             stringBuilder.AppendLine($"<interface>{Dico.GetValue<string>("version")}</interface>");
-            stringBuilder.AppendLine($"<sysdate>{DateTime.Now.ToString("yyyyMMdd")}</sysdate>");
-            stringBuilder.AppendLine($"<systime>{DateTime.Now.ToString("HHmm")}</systime>");
+            DateTime now = DateTime.Now;
+            stringBuilder.AppendLine($"<sysdate>{now.ToString("yyyyMMdd")}</sysdate>");
+            stringBuilder.AppendLine($"<systime>{now.ToString("HHmm")}</systime>");
             stringBuilder.AppendLine($"<mode>{SecurityElement.Escape(myProfile.Mode)}</mode>");
             // The group element is written only when Group is exactly "1"; any other value omits
             // it.
