@@ -139,8 +139,8 @@ namespace Dorvarex.Factory
 
                 // Totals are sent in thousandths: "99.9" becomes 99900.
                 sb.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", myProfile.CurrencyCode,
-                    double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
-                    System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString());
+                    (double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
+                    System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
                 sb.AppendLine("</travelPrice>");
                 sb.AppendLine("</travel>");
 
@@ -157,8 +157,8 @@ namespace Dorvarex.Factory
                     sb.AppendLine(string.Format("<genre>{0}</genre>", XmlValue(webServiceManager.ServiceManager.GetXmlGender(item.Gender))));
                     
                     sb.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", myProfile.CurrencyCode,
-                        double.Parse(item.TripPriceVAT.Replace(",", "."),
-                        System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString());
+                        (double.Parse(item.TripPriceVAT.Replace(",", "."),
+                        System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
                     // Identity is emitted only when a document type is present, and the number is
                     // then always written, possibly empty.
                     if (!string.IsNullOrEmpty(item.DocumentType))

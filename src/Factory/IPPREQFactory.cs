@@ -154,8 +154,8 @@ namespace Dorvarex.Factory
 				// 12500. The comma is swapped for a dot so the invariant parse accepts either
 				// decimal separator.
 				sb.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", myProfile.CurrencyCode,
-					double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
-					System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString());
+					(double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
+					System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
 				sb.AppendLine("</travelPrice>");
 				sb.AppendLine("</travel>");
 
@@ -229,8 +229,8 @@ namespace Dorvarex.Factory
 					// Same thousandths conversion as the total, per passenger: "300" becomes
 					// 300000.
 					sb.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", myProfile.CurrencyCode,
-						double.Parse(item.TripPriceVAT.Replace(",", "."),
-						System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString());
+						(double.Parse(item.TripPriceVAT.Replace(",", "."),
+						System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
 					// The identity block opens when either a document type or an issuing country
 					// is given, so it can hold a country without a type.
 					if (!string.IsNullOrEmpty(item.DocumentType) || !string.IsNullOrEmpty(item.DeliveryCountry))

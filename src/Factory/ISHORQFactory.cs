@@ -135,7 +135,7 @@ namespace Dorvarex.Factory
             stringBuilder.AppendLine("</subscriber>");
             stringBuilder.AppendLine("<travelPrice>");
             // Sends the price scaled by 1000, so 12.5 is written as 12500.
-            stringBuilder.AppendLine($"<TotalGrossTV currency=\"{SecurityElement.Escape(myProfile.CurrencyCode)}\">{Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000}</TotalGrossTV>");
+            stringBuilder.AppendLine($"<TotalGrossTV currency=\"{SecurityElement.Escape(myProfile.CurrencyCode)}\">{(Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)}</TotalGrossTV>");
             stringBuilder.AppendLine("</travelPrice>");
             stringBuilder.AppendLine("</travel>");
             stringBuilder.AppendLine("<insurance>");
@@ -155,7 +155,7 @@ namespace Dorvarex.Factory
                 stringBuilder.AppendLine($"<genre>{webServiceManager.ServiceManager.GetXmlGender(passenger.Gender)}</genre>");
                 // Each passenger's price follows the same comma handling and times-1000 scaling as
                 // the total.
-                stringBuilder.AppendLine($"<grossTripValue currency=\"{SecurityElement.Escape(myProfile.CurrencyCode)}\">{Double.Parse(passenger.TripPriceVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000}</grossTripValue>");
+                stringBuilder.AppendLine($"<grossTripValue currency=\"{SecurityElement.Escape(myProfile.CurrencyCode)}\">{(Double.Parse(passenger.TripPriceVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)}</grossTripValue>");
                 if (!String.IsNullOrEmpty(passenger.DocumentType))
                 {
                     stringBuilder.AppendLine("<identity>");
