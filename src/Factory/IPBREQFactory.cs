@@ -73,13 +73,13 @@ namespace Dorvarex.Factory
             myRequest.AppendLine("</country>");
             myRequest.AppendLine("<travelType>");
             if (!string.IsNullOrEmpty(paramPricingREquestData.TravelPriceFLT))
-                if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0") != "0")
+                if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     myRequest.AppendLine(string.Format("<tripType>{0}</tripType>", "FLT"));
             if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount))
-                if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     myRequest.AppendLine(string.Format("<tripType>{0}</tripType>", "CAR"));
             if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount))
-                if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     myRequest.AppendLine(string.Format("<tripType>{0}</tripType>", "HTL"));
             if (Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture) == 0)
             {
@@ -111,15 +111,15 @@ namespace Dorvarex.Factory
             }
             myRequest.AppendLine("</subscriber>");
             myRequest.AppendLine("<travelPrice>");
-            if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0") != "0")
+            if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount) && paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<CARrentalAmount>{0}</CARrentalAmount>", SecurityElement.Escape(paramPricingREquestData.CARrentalAmount)));
             };
-            if (paramPricingREquestData.HTLamount.Replace("0000", "0") != "0")
+            if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount) && paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<HTLamount>{0}</HTLamount>", SecurityElement.Escape(paramPricingREquestData.HTLamount)));
             };
-            if (paramPricingREquestData.CRUamount.Replace("0000", "0") != "0")
+            if (!string.IsNullOrEmpty(paramPricingREquestData.CRUamount) && paramPricingREquestData.CRUamount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<CRUamount>{0}</CRUamount>", SecurityElement.Escape(paramPricingREquestData.CRUamount)));
             };

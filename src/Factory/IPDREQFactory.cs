@@ -80,15 +80,15 @@ namespace Dorvarex.Factory
                 sb.AppendLine("</country>");
                 sb.AppendLine("<travelType>");
                 if (!string.IsNullOrEmpty(paramPricingREquestData.TravelPriceFLT))
-                    if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0") != "0")
+                    if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                         sb.AppendLine(string.Format("<tripType>{0}</tripType>", "FLT"));
 
                 if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount))
-                    if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                    if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                         sb.AppendLine(string.Format("<tripType>{0}</tripType>", "CAR"));
 
                 if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount))
-                    if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                    if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                         sb.AppendLine(string.Format("<tripType>{0}</tripType>", "HTL"));
 
                 // A zero total switches to TripTypeList, as in the pricing request. An empty or

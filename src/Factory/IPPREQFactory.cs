@@ -87,24 +87,23 @@ namespace Dorvarex.Factory
 
 				sb.AppendLine("</country>");
                 sb.AppendLine("<travelType>");
-                // A trip type is emitted only for a non-zero amount. The Replace calls fold "0000"
-                // and "0.00" to "0" so those count as zero; other zero spellings such as "0,00"
-                // still pass.
+                // A trip type is emitted only for a non-zero amount. The Replace calls fold "0000",
+                // "0.00" and "0,00" to "0" so those count as zero.
                 if (!string.IsNullOrEmpty(paramPricingREquestData.TravelPriceFLT))
-                    if (paramPricingREquestData.TravelPriceFLT.Replace("0000","0").Replace("0.00","0") != "0")
+                    if (paramPricingREquestData.TravelPriceFLT.Replace("0000","0").Replace("0.00","0").Replace("0,00","0") != "0")
 				        sb.AppendLine(string.Format("<tripType>{0}</tripType>", "FLT"));
 
 				if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount))
-					if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
+					if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
 						sb.AppendLine(string.Format("<tripType>{0}</tripType>", "CAR"));
 
 				if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount))
-                    if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                    if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
 						sb.AppendLine(string.Format("<tripType>{0}</tripType>", "HTL"));
 
 				// A total of zero means no priced segments were found, so the trip types come from
 				// TripTypeList instead. This parse throws on an empty or non-numeric total, and
-				// the catch then returns a truncated document.
+				// the catch then passes the failure on to the caller.
 				if (double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
 					System.Globalization.CultureInfo.InvariantCulture) == 0)
 				{
@@ -138,16 +137,14 @@ namespace Dorvarex.Factory
 				}
 				sb.AppendLine("</subscriber>");
 				sb.AppendLine("<travelPrice>");
-				// These checks only fold "0000", not "0.00", so a "0.00" amount is still sent here
-				// even though it added no trip type above. They also dereference the amounts
-				// without a null check, unlike the travelType block.
-				if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0") != "0")                    
+				// An amount is sent only when it is given and not zero.
+				if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount) && paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")                    
 					sb.AppendLine(string.Format("<CARrentalAmount>{0}</CARrentalAmount>", XmlValue(paramPricingREquestData.CARrentalAmount)));				
 
-				if (paramPricingREquestData.HTLamount.Replace("0000", "0") != "0")                    
+				if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount) && paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")                    
 					sb.AppendLine(string.Format("<HTLamount>{0}</HTLamount>", XmlValue(paramPricingREquestData.HTLamount)));
 				
-				if (paramPricingREquestData.CRUamount.Replace("0000", "0") != "0")                    
+				if (!string.IsNullOrEmpty(paramPricingREquestData.CRUamount) && paramPricingREquestData.CRUamount.Replace("0000", "0").Replace("0.00", "0") != "0")                    
 					sb.AppendLine(string.Format("<CRUamount>{0}</CRUamount>", XmlValue(paramPricingREquestData.CRUamount)));
 
 				// The amount is sent as an integer in thousandths: "12,50" becomes 12.50 * 1000 =
@@ -293,6 +290,7 @@ namespace Dorvarex.Factory
 			catch (Exception ex)
 			{
 				Utilitaires.writeLog("Erreur [IPPREQFactory] : " + ex.Message);
+				throw;
 			}
 			return sb.ToString();
 		}

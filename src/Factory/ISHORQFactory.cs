@@ -83,21 +83,21 @@ namespace Dorvarex.Factory
 
             if (!String.IsNullOrEmpty(paramPricingREquestData.TravelPriceFLT))
             {
-                // Collapses zero-looking amounts before comparing, so "0.00" and "0000" count as
-                // zero and add no FLT trip type.
-                if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0") != "0")
+                // Collapses zero-looking amounts before comparing, so "0.00", "0,00" and "0000"
+                // count as zero and add no FLT trip type.
+                if (paramPricingREquestData.TravelPriceFLT.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     stringBuilder.AppendLine("<tripType>FLT</tripType>");
             }
 
             if (!String.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount))
             {
-                if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                if (paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     stringBuilder.AppendLine("<tripType>CAR</tripType>");
             }
 
             if (!String.IsNullOrEmpty(paramPricingREquestData.HTLamount))
             {
-                if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
+                if (paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0").Replace("0,00", "0") != "0")
                     stringBuilder.AppendLine("<tripType>HTL</tripType>");
             }
 

@@ -38,5 +38,16 @@ namespace Dorvarex.Tests
             Assert.NotEmpty(ServiceManager.GetCompanies(ref profile, authentication));
             Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
         }
+
+        [Fact]
+        public void QuoteWithoutAHotelAmountIsPricedAgain()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.PricedQuote(profile, authentication, "AAA", "FR", "MULTI", out var voucher);
+            pricing.HTLamount = null;
+            var ics = new List<ICS>();
+
+            Assert.True(Utilitaires.doIPPREQ(profile, authentication, pricing, ref voucher, ref ics));
+        }
     }
 }
