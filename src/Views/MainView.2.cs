@@ -295,9 +295,8 @@ namespace Dorvarex.Views {
             if (!string.IsNullOrEmpty(paramSubscriber.formOfPayment)) {
                 this.cb_formeDePaiement.SelectedIndex = this.getIndiceFop(paramSubscriber.formOfPayment);
             }
-            // This assumes formOfPayment is not null; a null value makes Contains throw. The card
-            // fields are only filled for card payments.
-            if (paramSubscriber.formOfPayment.Contains("CC")) {
+            // The card fields are only filled for card payments.
+            if (paramSubscriber.formOfPayment != null && paramSubscriber.formOfPayment.Contains("CC")) {
                 this.cb_typeDeCarte.SelectedIndex = 0;
                 if (!string.IsNullOrEmpty(paramSubscriber.creditCardType)) {
                     this.cb_typeDeCarte.SelectedIndex = this.getIndiceCreditCardType(paramSubscriber.creditCardType);
