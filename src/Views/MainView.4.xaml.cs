@@ -296,9 +296,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
 
                     myComboBoxItem commissionTypeChoosed = (myComboBoxItem)cb_comLibre.SelectedItem;
 
-                    // The selected item is not null-checked here, unlike the other combo boxes, so
-                    // closing with no selection throws.
-                    if (!string.IsNullOrEmpty(commissionTypeChoosed.Value.ToString()))
+                    if (commissionTypeChoosed != null && !string.IsNullOrEmpty(commissionTypeChoosed.Value.ToString()))
                     {
                         // The rate is reset to 0 and the length limit set on every change, so a
                         // value typed for one commission type never carries into another.
