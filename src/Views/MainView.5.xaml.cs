@@ -52,13 +52,18 @@ namespace Dorvarex.Views
             panel_Packages.Visibility = Visibility.Hidden;
             panel_entetePackages.Height = 0;
 
-            // Margins are reset because later steps add a 12-pixel gap between visible groups;
-            // without the reset, gaps from a previous run would stay.
+            // Margins and heights are reset because later steps add a 12-pixel gap between
+            // visible groups and collapse hidden ones; without the reset, gaps and collapsed
+            // heights from a previous run would stay.
             panel_Annulation.Margin = new Thickness(0, 0, 0, 0);
             panel_Assitance.Margin = new Thickness(0, 0, 0, 0);
             panel_Multirisques.Margin = new Thickness(0, 0, 0, 0);
             panel_Bagages.Margin = new Thickness(0, 0, 0, 0);
             panel_Packages.Margin = new Thickness(0, 0, 0, 0);
+            panel_Annulation.Height = double.NaN;
+            panel_Assitance.Height = double.NaN;
+            panel_Multirisques.Height = double.NaN;
+            panel_Bagages.Height = double.NaN;
 
             // Group labels start at height 0 and only a group with offers raises its label to 15.
             lbl_Annulation.Height = 0;
