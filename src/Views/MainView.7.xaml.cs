@@ -132,7 +132,8 @@ namespace Dorvarex.Views
                     break;
 
                 case "CUSTOMIZE":
-                    // The start and end dates are only overwritten when the range check passes.
+                    // The report is only requested when the range check passes; otherwise the
+                    // progress bar shown by the caller is hidden again.
                     if (checkSalesReportDate())
                     {
                         string formatDate = Dico.GetValue<string>(codeLangue + "-FORMAT_DATE");
@@ -140,6 +141,11 @@ namespace Dorvarex.Views
                         // dictionary under the current culture.
                         paramSalesReport.startDateStat = DateTime.ParseExact(cal_DateDebut.Text, formatDate, CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
                         paramSalesReport.endDateStat = DateTime.ParseExact(cal_DateFin.Text, formatDate, CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
+                    }
+                    else
+                    {
+                        panel_ProgressBar.Height = 0.0;
+                        return;
                     }
                     break;
             }
