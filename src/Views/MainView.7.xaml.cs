@@ -212,7 +212,7 @@ namespace Dorvarex.Views
         /// </summary>
         void worker_SalesReportCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (paramSalesReport.outputStatus == "OK")
+            if (e.Error == null && paramSalesReport.outputStatus == "OK")
             {
                 // Removes the extension and the group/individual prefix so the remainder, date
                 // selection + type, names the folder used in the attachment path.
