@@ -135,8 +135,10 @@ namespace Dorvarex.Views
                                 // dictionary, not to the agent. The subject is prefixed with
                                 // "[agencyCode-CountryCode]" and the body starts with the agency
                                 // details and the agent's reply address, so the receiver can tell
-                                // who wrote. Example subject: "[AB12-FR] : Question".
+                                // who wrote. Example subject: "[AB12-FR] : Question". The CC
+                                // left by a voucher mail is cleared.
                                 parametresEmail.emailAddress = Dorvarex.Entity.Dico.GetValue<String>("contactBrasavan");
+                                parametresEmail.ccEmailAddress = "";
                                 parametresEmail.emailObject = "[" + myProfile.agencyCode + "-" + myProfile.CountryCode + "] : " + txt_emailObject.Text;
                                 parametresEmail.emailBody = "[" + myProfile.AgencyName + " " + myProfile.AgencyAddress + " " + myProfile.AgencyZipCode + " " + myProfile.AgencyCity + " - Email : " + txt_yourEmailAddress.Text + "]\n\n" + txt_emailMessage.Text;
                                 _bRet = webServiceManager.ServiceManager.sendEmail(paramAuthenitcation, parametresEmail);
