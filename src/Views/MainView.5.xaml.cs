@@ -437,9 +437,9 @@ namespace Dorvarex.Views
         // Save the detail and go forward to another passenger
         private void updateDetailICSpax(int iPax)
         {
-                // Text fields are copied as typed, including empty strings and the "dd/mm/yyyy"
-                // placeholder when the birth date was never edited.
-                lvPassengers[iPax].Birthdate = txt_dateNaissance.Text;
+                // Text fields are copied as typed, including empty strings; a birth date still
+                // showing the "dd/mm/yyyy" placeholder is stored empty.
+                lvPassengers[iPax].Birthdate = txt_dateNaissance.Text == "dd/mm/yyyy" ? "" : txt_dateNaissance.Text;
                 lvPassengers[iPax].DeliveryDate = txt_dateEmission.Text;
                 lvPassengers[iPax].ExpirationDate = txt_dateExpiration.Text;
                 lvPassengers[iPax].NumeroDocument = txt_numDocument.Text;
