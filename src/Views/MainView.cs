@@ -528,7 +528,7 @@ namespace Dorvarex.Views
                             // then worked out by the server.
                             if (_selectedItem.Value.ToString().Contains("0"))
                             {
-                                if (int.Parse((double.Parse(txt_tauxCommission.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString()) > 100000) txt_tauxCommission.Text = "0";
+                                if (double.Parse(txt_tauxCommission.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000 > 100000) txt_tauxCommission.Text = "0";
                                 paramPricingREquestData.commissionPercentage = txt_tauxCommission.Text.Replace(",", ".");
                             }
                             else
