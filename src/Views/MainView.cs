@@ -639,6 +639,8 @@ namespace Dorvarex.Views
                                     paramPricingREquestData.CRUamount = "0";
                                     if (int.Parse(_txtBox.Text.Replace(",", "").Replace(".", "")) > 0) paramPricingREquestData.CRUamount = (double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString();
                                     break;
+                                case "txtGrossPremiumWanted":
+                                    break;
                                 default:
                                     // Any other box is a passenger's trip price. The flight total
                                     // changes by the difference from the old value. For example, a
