@@ -734,8 +734,9 @@ namespace Dorvarex.Views
                         if (dgPassengers.CurrentCell.Column != null && dgPassengers.CurrentCell.Column.DisplayIndex.ToString() == "5") imbBtApplyTripPriceToAllPax.Visibility = Visibility.Visible;
                         break;
                     case "dgIshoping":
-                        // SelectedItems[0] is read without a count check, so this needs a selected
-                        // row.
+                        // A release with no selected row, such as on a header or the empty
+                        // part of the grid, does nothing.
+                        if (vSender.SelectedItems.Count == 0) break;
                         QuotationList listItemSelected = (QuotationList)vSender.SelectedItems[0];
                         string listCompanyCode = listItemSelected.companyCode;
                         string listProductCode = listItemSelected.productCode;
