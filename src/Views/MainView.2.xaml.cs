@@ -878,10 +878,11 @@ namespace Dorvarex.Views
 
 
             // Commas are turned into dots before parsing with the invariant culture, so "1200,50"
-            // reads as 1200.50. The total is the trip price plus the car and hotel amounts, and it
-            // is written back in the profile's separator.
+            // reads as 1200.50. The total is the trip price plus the car and hotel amounts loaded
+            // just above (amounts already in the request are already in it), and it is written
+            // back in the profile's separator.
             double amountTotal = Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture);
-            amountTotal = amountTotal + Double.Parse(txt_amountCAR.Text.Replace(",", "."), CultureInfo.InvariantCulture) + Double.Parse(txt_amountHTL.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            amountTotal = amountTotal + carAmount / 1000d + hotelAmount / 1000d;
 
             txt_totalTripPrice.Text = amountTotal.ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
             paramPricingREquestData.TravelPriceAmountVAT = txt_totalTripPrice.Text;
