@@ -37,12 +37,11 @@ namespace Dorvarex.Views
                         {
                             // Card expiry is entered as MM/yy, so "01/" is prefixed to parse it as
                             // the first day of that month. For example "05/26" becomes 1 May 2026,
-                            // and a card is rejected as soon as DateTime.Now is later than that
-                            // first day.
+                            // and the card stays valid until the end of that month.
                             DateTime workdate = DateTime.ParseExact("01/" + dt, "dd/MM/yy", CultureInfo.InvariantCulture);
                             // A value that fails to parse also ends as false, so a badly formatted
                             // entry and a past date both turn the field red.
-                            if (workdate < DateTime.Now) returnValue = false;
+                            if (workdate.AddMonths(1) <= DateTime.Now) returnValue = false;
                         }
                         catch (Exception) { returnValue = false; }
                     }
