@@ -843,7 +843,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
         {
             paramIPCRequestData.numPolicy = txt_policyNumber.Text.Trim();
             if (txt_subscriberName.Text.Trim() != "")  paramIPCRequestData.subscriberName = txt_subscriberName.Text.Trim();
-            if (txt_subscriptionDate.Text.Trim() != "")  paramIPCRequestData.subscriptionDate = DateTime.ParseExact(txt_subscriptionDate.Text, Dico.GetValue<string>(codeLangue + "-FORMAT_DATE"), CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
+            if (txt_subscriptionDate.Text.Trim() != "")  paramIPCRequestData.subscriptionDate = DateTime.ParseExact(txt_subscriptionDate.Text.Trim(), Dico.GetValue<string>(codeLangue + "-FORMAT_DATE"), CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
         }
         else
         {
