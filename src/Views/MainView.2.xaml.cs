@@ -601,7 +601,7 @@ namespace Dorvarex.Views
                 if (isCreateOK)
                 {
                     // Confirmation numbers build up in numPolicyList until a booking number is
-                    // sent back with them. addPnrToPolicy then starts the list again.
+                    // sent back with them. addPnrToPolicy then starts the list again once sent.
                     paramPricingREquestData.numPolicyList.Add(paramPolicy.ConfirmationNumber);
                     string[] split = Regex.Split(listPax, ";");
                     paramPricingREquestData.nbPax = paramPricingREquestData.nbPax + split.Length;
@@ -642,7 +642,8 @@ namespace Dorvarex.Views
             // now, we send email to HR with the policy numbers list and PNR numbers
 
             bool isEmailOk = sendAddPnrToPolicy(numPNR, policyNumberList);
-            paramPricingREquestData.numPolicyList = new List<string>();
+            if (isEmailOk) paramPricingREquestData.numPolicyList = new List<string>();
+            else lbl_messageStatus.Text = "FAILED";
         }
 
         private bool sendAddPnrToPolicy(string numPNR, string numPolicyList)
