@@ -555,9 +555,8 @@ namespace Dorvarex.Views
 
                         cptDecSeparator = 0;
                         testChar = "";
-                        // The loop stops before the last character, so a separator in the last
-                        // position is not counted. A second separator restores the stored premium.
-                        for (int i = 0; i < txt_grossPremium.Text.Trim().Length - 1; i++)
+                        // A second separator restores the stored premium.
+                        for (int i = 0; i < txt_grossPremium.Text.Trim().Length; i++)
                         {
                             testChar = txt_grossPremium.Text.Substring(i, 1).Trim();
                             if (testChar == myProfile.DecimalPoint) cptDecSeparator++;
