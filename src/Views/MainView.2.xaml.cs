@@ -391,15 +391,16 @@ namespace Dorvarex.Views
                 if ((Utilitaires.IsEmail(message)) || (message == "default"))
                 {
                     // The request goes to the insurer's contact with the subject "DEEPLINK" and
-                    // the transaction id as the body. The confirmation message is shown whatever
-                    // the send call returns.
+                    // the transaction id as the body. The confirmation message is shown only when
+                    // the send call succeeds.
                     SendMail myData = new SendMail();
                     myData.emailAddress = Dico.GetValue<String>("contactBrasavan");
                     myData.ccEmailAddress = message;
                     myData.emailObject = "DEEPLINK";
                     myData.emailBody = myIdTransaction;
                     bool ret = ServiceManager.sendEmail(paramAuthenitcation, myData);
-                    UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-RESEND_DEEPLINK").Replace("$SUBSCRIBER$", mySubscriberName));
+                    if (ret) UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-RESEND_DEEPLINK").Replace("$SUBSCRIBER$", mySubscriberName));
+                    else UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-STATUS_EMAIL"));
                 }
                 else
                     UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-INVALID_EMAIL_ADDRESS"));
