@@ -391,15 +391,16 @@ namespace Dorvarex.Views
                 if ((Utilitaires.IsEmail(message)) || (message == "default"))
                 {
                     // The request goes to the insurer's contact with the subject "DEEPLINK" and
-                    // the transaction id as the body. The confirmation message is shown whatever
-                    // the send call returns.
+                    // the transaction id as the body. The confirmation message is shown only when
+                    // the send call succeeds.
                     SendMail myData = new SendMail();
                     myData.emailAddress = Dico.GetValue<String>("contactBrasavan");
                     myData.ccEmailAddress = message;
                     myData.emailObject = "DEEPLINK";
                     myData.emailBody = myIdTransaction;
                     bool ret = ServiceManager.sendEmail(paramAuthenitcation, myData);
-                    UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-RESEND_DEEPLINK").Replace("$SUBSCRIBER$", mySubscriberName));
+                    if (ret) UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-RESEND_DEEPLINK").Replace("$SUBSCRIBER$", mySubscriberName));
+                    else UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-STATUS_EMAIL"));
                 }
                 else
                     UIHelper.Instance.ShowMessageBox(Dico.GetValue<String>(codeLangue + "-INVALID_EMAIL_ADDRESS"));
@@ -601,7 +602,7 @@ namespace Dorvarex.Views
                 if (isCreateOK)
                 {
                     // Confirmation numbers build up in numPolicyList until a booking number is
-                    // sent back with them. addPnrToPolicy then starts the list again.
+                    // sent back with them. addPnrToPolicy then starts the list again once sent.
                     paramPricingREquestData.numPolicyList.Add(paramPolicy.ConfirmationNumber);
                     string[] split = Regex.Split(listPax, ";");
                     paramPricingREquestData.nbPax = paramPricingREquestData.nbPax + split.Length;
@@ -642,7 +643,8 @@ namespace Dorvarex.Views
             // now, we send email to HR with the policy numbers list and PNR numbers
 
             bool isEmailOk = sendAddPnrToPolicy(numPNR, policyNumberList);
-            paramPricingREquestData.numPolicyList = new List<string>();
+            if (isEmailOk) paramPricingREquestData.numPolicyList = new List<string>();
+            else lbl_messageStatus.Text = "FAILED";
         }
 
         private bool sendAddPnrToPolicy(string numPNR, string numPolicyList)
@@ -878,10 +880,11 @@ namespace Dorvarex.Views
 
 
             // Commas are turned into dots before parsing with the invariant culture, so "1200,50"
-            // reads as 1200.50. The total is the trip price plus the car and hotel amounts, and it
-            // is written back in the profile's separator.
+            // reads as 1200.50. The total is the trip price plus the car and hotel amounts loaded
+            // just above (amounts already in the request are already in it), and it is written
+            // back in the profile's separator.
             double amountTotal = Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture);
-            amountTotal = amountTotal + Double.Parse(txt_amountCAR.Text.Replace(",", "."), CultureInfo.InvariantCulture) + Double.Parse(txt_amountHTL.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            amountTotal = amountTotal + carAmount / 1000d + hotelAmount / 1000d;
 
             txt_totalTripPrice.Text = amountTotal.ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
             paramPricingREquestData.TravelPriceAmountVAT = txt_totalTripPrice.Text;

@@ -296,9 +296,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
 
                     myComboBoxItem commissionTypeChoosed = (myComboBoxItem)cb_comLibre.SelectedItem;
 
-                    // The selected item is not null-checked here, unlike the other combo boxes, so
-                    // closing with no selection throws.
-                    if (!string.IsNullOrEmpty(commissionTypeChoosed.Value.ToString()))
+                    if (commissionTypeChoosed != null && !string.IsNullOrEmpty(commissionTypeChoosed.Value.ToString()))
                     {
                         // The rate is reset to 0 and the length limit set on every change, so a
                         // value typed for one commission type never carries into another.
@@ -845,7 +843,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
         {
             paramIPCRequestData.numPolicy = txt_policyNumber.Text.Trim();
             if (txt_subscriberName.Text.Trim() != "")  paramIPCRequestData.subscriberName = txt_subscriberName.Text.Trim();
-            if (txt_subscriptionDate.Text.Trim() != "")  paramIPCRequestData.subscriptionDate = DateTime.ParseExact(txt_subscriptionDate.Text, Dico.GetValue<string>(codeLangue + "-FORMAT_DATE"), CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
+            if (txt_subscriptionDate.Text.Trim() != "")  paramIPCRequestData.subscriptionDate = DateTime.ParseExact(txt_subscriptionDate.Text.Trim(), Dico.GetValue<string>(codeLangue + "-FORMAT_DATE"), CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
         }
         else
         {

@@ -132,7 +132,8 @@ namespace Dorvarex.Views
                     break;
 
                 case "CUSTOMIZE":
-                    // The start and end dates are only overwritten when the range check passes.
+                    // The report is only requested when the range check passes; otherwise the
+                    // progress bar shown by the caller is hidden again.
                     if (checkSalesReportDate())
                     {
                         string formatDate = Dico.GetValue<string>(codeLangue + "-FORMAT_DATE");
@@ -140,6 +141,11 @@ namespace Dorvarex.Views
                         // dictionary under the current culture.
                         paramSalesReport.startDateStat = DateTime.ParseExact(cal_DateDebut.Text, formatDate, CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
                         paramSalesReport.endDateStat = DateTime.ParseExact(cal_DateFin.Text, formatDate, CultureInfo.CurrentCulture.DateTimeFormat).ToString("yyyyMMdd");
+                    }
+                    else
+                    {
+                        panel_ProgressBar.Height = 0.0;
+                        return;
                     }
                     break;
             }
@@ -206,7 +212,7 @@ namespace Dorvarex.Views
         /// </summary>
         void worker_SalesReportCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (paramSalesReport.outputStatus == "OK")
+            if (e.Error == null && paramSalesReport.outputStatus == "OK")
             {
                 // Removes the extension and the group/individual prefix so the remainder, date
                 // selection + type, names the folder used in the attachment path.

@@ -135,8 +135,10 @@ namespace Dorvarex.Views
                                 // dictionary, not to the agent. The subject is prefixed with
                                 // "[agencyCode-CountryCode]" and the body starts with the agency
                                 // details and the agent's reply address, so the receiver can tell
-                                // who wrote. Example subject: "[AB12-FR] : Question".
+                                // who wrote. Example subject: "[AB12-FR] : Question". The CC
+                                // left by a voucher mail is cleared.
                                 parametresEmail.emailAddress = Dorvarex.Entity.Dico.GetValue<String>("contactBrasavan");
+                                parametresEmail.ccEmailAddress = "";
                                 parametresEmail.emailObject = "[" + myProfile.agencyCode + "-" + myProfile.CountryCode + "] : " + txt_emailObject.Text;
                                 parametresEmail.emailBody = "[" + myProfile.AgencyName + " " + myProfile.AgencyAddress + " " + myProfile.AgencyZipCode + " " + myProfile.AgencyCity + " - Email : " + txt_yourEmailAddress.Text + "]\n\n" + txt_emailMessage.Text;
                                 _bRet = webServiceManager.ServiceManager.sendEmail(paramAuthenitcation, parametresEmail);
@@ -526,7 +528,7 @@ namespace Dorvarex.Views
                             // then worked out by the server.
                             if (_selectedItem.Value.ToString().Contains("0"))
                             {
-                                if (int.Parse((double.Parse(txt_tauxCommission.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString()) > 100000) txt_tauxCommission.Text = "0";
+                                if (double.Parse(txt_tauxCommission.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000 > 100000) txt_tauxCommission.Text = "0";
                                 paramPricingREquestData.commissionPercentage = txt_tauxCommission.Text.Replace(",", ".");
                             }
                             else
@@ -553,9 +555,8 @@ namespace Dorvarex.Views
 
                         cptDecSeparator = 0;
                         testChar = "";
-                        // The loop stops before the last character, so a separator in the last
-                        // position is not counted. A second separator restores the stored premium.
-                        for (int i = 0; i < txt_grossPremium.Text.Trim().Length - 1; i++)
+                        // A second separator restores the stored premium.
+                        for (int i = 0; i < txt_grossPremium.Text.Trim().Length; i++)
                         {
                             testChar = txt_grossPremium.Text.Substring(i, 1).Trim();
                             if (testChar == myProfile.DecimalPoint) cptDecSeparator++;
@@ -636,6 +637,8 @@ namespace Dorvarex.Views
                                 case "txt_amountCRU":
                                     paramPricingREquestData.CRUamount = "0";
                                     if (int.Parse(_txtBox.Text.Replace(",", "").Replace(".", "")) > 0) paramPricingREquestData.CRUamount = (double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString();
+                                    break;
+                                case "txtGrossPremiumWanted":
                                     break;
                                 default:
                                     // Any other box is a passenger's trip price. The flight total
