@@ -742,8 +742,8 @@ namespace Dorvarex.webServiceManager
                     }
 
                     // GetPassengers looks up every passenger's type in the table. A type that is
-                    // missing from it, such as a passenger not covered by any flight fare, causes
-                    // a null dereference and sends control to the outer catch.
+                    // missing from it, such as a passenger not covered by any flight fare, is
+                    // priced "0".
                     lvPassengers = GetPassengers( bookingFile.Passengers, myProfile, htTripPricePerTypePax, ref TripPriceVAT);
 
                 }
@@ -1040,7 +1040,7 @@ namespace Dorvarex.webServiceManager
                 // "JOHNMR" becomes "JOHN" with gender "MR".
                 passengerFirstName = passengerFirstName.Substring(0, passenger.FirstName.Length - passengerGender.Length);
 
-                paramTripPriceFLT = paramTripPriceFLT + double.Parse(tripPricePerTypePax[GetPassengerType(passenger.PassengerType)].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                paramTripPriceFLT = paramTripPriceFLT + double.Parse((tripPricePerTypePax[GetPassengerType(passenger.PassengerType)] ?? "0").ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                 string passengerBirthDate = "";
                 if (!String.IsNullOrEmpty(passenger.NameRemark)) passengerBirthDate = getBirthDate(passenger.NameRemark);
@@ -1054,7 +1054,7 @@ namespace Dorvarex.webServiceManager
                         Firstname = passengerFirstName,
                         Lastname = passenger.LastName,
                         Type = GetPassengerType(passenger.PassengerType), // dummy for submit calcul
-                        TripPriceVAT = (tripPricePerTypePax[GetPassengerType(passenger.PassengerType)].ToString()).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint),
+                        TripPriceVAT = ((tripPricePerTypePax[GetPassengerType(passenger.PassengerType)] ?? "0").ToString()).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint),
                         Birthdate = passengerBirthDate
                     }
                     );

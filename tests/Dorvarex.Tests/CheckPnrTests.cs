@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using Dorvarex.Entity;
 using Dorvarex.webServiceManager;
+using Travelport.TravelData;
 using Xunit;
 
 namespace Dorvarex.Tests
@@ -35,6 +38,18 @@ namespace Dorvarex.Tests
             Assert.Equal(new[] { "MR", "MRS" }, passengers.ConvertAll(p => p.Gender));
             Assert.All(passengers, p => Assert.Equal("612.40", p.TripPriceVAT));
             Assert.Equal("SMITH", subscriber.LastName);
+        }
+
+        [Fact]
+        public void PassengerWithoutAFiledFareGetsNoTripPrice()
+        {
+            var booking = HostBooking.ReturnFlight();
+            var infant = new Person { FirstName = "LEOMSTR", LastName = "SMITH", PassengerType = PassengerType.Infant };
+            booking.Passengers = new ReadOnlyCollection<Person>(booking.Passengers.Concat(new[] { infant }).ToList());
+
+            Assert.True(CheckPnr(out _, out var passengers, out _));
+
+            Assert.Equal(new[] { "612.40", "612.40", "0" }, passengers.ConvertAll(p => p.TripPriceVAT));
         }
     }
 }
