@@ -881,8 +881,7 @@ namespace Dorvarex.webServiceManager
                             {
                                 // With a single address, it goes to passenger 0. With several,
                                 // address i goes to passenger i-1, so the first address is never
-                                // given to a passenger. An index past the end of the passenger
-                                // list throws.
+                                // given to a passenger, nor are addresses past the last passenger.
                                 if (bookingFile.EmailAddresses.Count == 1)
                                 {
 
@@ -890,7 +889,7 @@ namespace Dorvarex.webServiceManager
 
                                 }else
                                 {
-                                    if (i > 0)
+                                    if (i > 0 && i <= paramPricingREquestData.PassengersList.Count)
                                     {
                                        paramPricingREquestData.PassengersList[i - 1].email = emailAddress.Address.Replace("--", "_");
                                     }

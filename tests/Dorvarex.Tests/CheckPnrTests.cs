@@ -51,5 +51,18 @@ namespace Dorvarex.Tests
 
             Assert.Equal(new[] { "612.40", "612.40", "0" }, passengers.ConvertAll(p => p.TripPriceVAT));
         }
+
+        [Fact]
+        public void EmailAddressesBeyondThePassengersDoNotFailTheCheck()
+        {
+            var booking = HostBooking.ReturnFlight();
+            foreach (string address in new[] { "smith@example.com", "john@example.com", "jane@example.com", "office@example.com" })
+                booking.EmailAddresses.Add(new BookingFileEmailAddress(address, true));
+
+            Assert.True(CheckPnr(out _, out var passengers, out var subscriber));
+
+            Assert.Equal("smith@example.com", subscriber.emailAddress);
+            Assert.Equal(new[] { "john@example.com", "jane@example.com" }, passengers.ConvertAll(p => p.email));
+        }
     }
 }
