@@ -41,6 +41,24 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
+        public void OneWayTripsAreNotTakenForReturnTrips()
+        {
+            // Paris - New York connecting to Los Angeles.
+            var booking = HostBooking.ReturnFlight();
+            booking.AirSegments[0].Connection = true;
+            booking.AirSegments[1].Destination = new PlaceInformation { Code = "LAX", CountryCode = "US" };
+            Assert.True(CheckPnr(out var pricing, out _, out _));
+            Assert.Equal("1", pricing.oneWay);
+
+            // Paris - Nice.
+            booking.Segments.RemoveAt(1);
+            booking.AirSegments.RemoveAt(1);
+            booking.AirSegments[0].Destination = new PlaceInformation { Code = "NCE", CountryCode = "FR" };
+            Assert.True(CheckPnr(out pricing, out _, out _));
+            Assert.Equal("1", pricing.oneWay);
+        }
+
+        [Fact]
         public void PassengerWithoutAFiledFareGetsNoTripPrice()
         {
             var booking = HostBooking.ReturnFlight();
