@@ -97,11 +97,10 @@ namespace Dorvarex.webServiceManager
                         confirmationNumber = ppol.policyNumber.Replace("_", ".").Replace("-", ".").Replace("/", ".");
                         premiumAmount = ppol.premiumAmount;
 
-                        // bService is overwritten on every pass, so it holds the result of the
-                        // last passenger only.
-                        bService = buildCommandSUR(confirmationNumber, premiumAmount, myProfile, paramPolicy, ref surCommand);
-
-                        ReadOnlyCollection<string> surResult = comFactory.SendTerminalCommand(surCommand.ToString());
+                        // A segment that cannot be built is not sent, and its failure is kept
+                        // whatever the later passengers give.
+                        if (buildCommandSUR(confirmationNumber, premiumAmount, myProfile, paramPolicy, ref surCommand)) comFactory.SendTerminalCommand(surCommand.ToString());
+                        else bService = false;
 
                     }
                 }
@@ -111,7 +110,7 @@ namespace Dorvarex.webServiceManager
 
                     bService = buildCommandSUR(confirmationNumber, premiumAmount, myProfile, paramPolicy, ref surCommand);
 
-                    ReadOnlyCollection<string> surResult = comFactory.SendTerminalCommand(surCommand.ToString());
+                    if (bService) comFactory.SendTerminalCommand(surCommand.ToString());
                 }
 
                 // The received-from entry is sent before ER so that the end transaction has a

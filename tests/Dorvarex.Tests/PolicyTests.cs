@@ -171,6 +171,20 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
+        public void PerPassengerSegmentThatCannotBeBuiltIsNotSent()
+        {
+            var profile = new Profile { AgencyCityCode = "PAR", CurrencyUsed = "EUR" };
+            // A policy whose departure date is missing.
+            var policy = new Policy { ConfirmationNumber = "PER_PAX", companyCode = "BBB", productCode = "INDIV", departureDate = "", arrivalDate = "20270316",
+                PassengersList = new List<PassengerPolicy> { new PassengerPolicy { policyNumber = "BBBIT-1", premiumAmount = "30.00" } } };
+            HostBooking.SentEntries.Clear();
+
+            Assert.False(ServiceManager.updateSURsegment(profile, policy, false));
+
+            Assert.DoesNotContain(HostBooking.SentEntries, e => e.StartsWith("0SUR"));
+        }
+
+        [Fact]
         public void ModifyingRebooksThePolicyWithItsNewPremium()
         {
             Engine.SignIn(out var profile, out var authentication);
