@@ -567,10 +567,9 @@ namespace Dorvarex.webServiceManager
                             if (paramList.Length >= 4) commissionVisible = paramList[3].Trim();
                             myProfile.commissionVisible = commissionVisible;
 
-                            // modifCheck is read only when there are exactly five parts and
-                            // sendCancelByEmail only when there are exactly six. So with six parts
-                            // modifCheck stays "N".
-                            if (paramList.Length == 5) modifCheck = paramList[4].Trim();
+                            // modifCheck is read from five parts on and sendCancelByEmail only
+                            // when there are exactly six.
+                            if (paramList.Length >= 5) modifCheck = paramList[4].Trim();
                             myProfile.modifyCheck = modifCheck;
 
                             if (paramList.Length == 6) sendCancelByEmail = paramList[5].Trim();

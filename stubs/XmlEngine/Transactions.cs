@@ -51,7 +51,7 @@ namespace XmlEngine
             new Product { Company = "AAA", Country = "FR", Code = "ASSIST", Name = "Assistance", Family = "ASS", Parameter = "T-F-I-HC", Rate = 2, Commission = 10, Guarantees = new string[0][] },
             new Product { Company = "BBB", Country = "IT", Code = "BAGAGLI", Name = "Baggage", Family = "BAG", Parameter = "T-F", Rate = 1.5, Commission = 10, Guarantees = new string[0][] },
             new Product { Company = "BBB", Country = "IT", Code = "INDIV", Name = "Individual multirisk", Family = "PKG", Parameter = "T-V-I-SC-N-N", Rate = 5, Commission = 12, PerPax = true, Guarantees = new string[0][] },
-            new Product { Company = "BBB", Country = "IT", Code = "GRUPPO", Name = "Group cover", Family = "MUL", Parameter = "G-F-I-SC", Rate = 4, Commission = 8, Guarantees = new string[0][] },
+            new Product { Company = "BBB", Country = "IT", Code = "GRUPPO", Name = "Group cover", Family = "MUL", Parameter = "G-F-I-SC-Y-N", Rate = 4, Commission = 8, Guarantees = new string[0][] },
         };
 
         // Units per euro.

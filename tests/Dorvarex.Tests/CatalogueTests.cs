@@ -73,6 +73,20 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
+        public void SixPartProductParameterGivesItsModifyCheck()
+        {
+            Engine.SignIn(out var profile, out var authentication);
+            var pricing = Quotes.Trip(profile, authentication);
+            var reductionCodes = new List<dataList>();
+            var documentTypes = new List<dataList>();
+
+            ServiceManager.GetProducts(ref profile, authentication, ref pricing, "BBB", "IT", ref reductionCodes, ref documentTypes);
+
+            // The profile keeps the parameter of the company's last product, GRUPPO.
+            Assert.Equal("Y", profile.modifyCheck);
+        }
+
+        [Fact]
         public void AnUnaskedBirthDateStillListsProductsAndQuotes()
         {
             Engine.SignIn(out var profile, out var authentication);
