@@ -86,7 +86,7 @@ namespace Dorvarex.webServiceManager
                 myProfile.LanguageName = LanguageName.ToUpper();
                 myProfile.CurrencyCode = CurrencyCode;
                 myProfile.CurrencyName = CurrencyName;
-                myProfile.LastConnection = DateTime.Now.ToString("dd/MM/yyyy");
+                myProfile.LastConnection = DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 myProfile.codeGds = Dorvarex.Entity.Dico.GetValue<string>("CODE_GDS");
                 myProfile.Group = "0";
@@ -947,7 +947,7 @@ namespace Dorvarex.webServiceManager
                         paramSubscriber.secretCode = bookingFile.FormOfPayment.CardSecurityCode;
                         paramSubscriber.creditCardNumber = bookingFile.FormOfPayment.CreditCardNumber;
                         if (!string.IsNullOrEmpty(bookingFile.FormOfPayment.CreditCardCardholder)) paramSubscriber.cardHolder = bookingFile.FormOfPayment.CreditCardCardholder;
-                        paramSubscriber.expirationDate = bookingFile.FormOfPayment.CreditCardExpirationDate.ToString("MM/yy");
+                        paramSubscriber.expirationDate = bookingFile.FormOfPayment.CreditCardExpirationDate.ToString("MM/yy", System.Globalization.CultureInfo.InvariantCulture);
 
                     }
 
