@@ -1191,9 +1191,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-MODIFY_MESSAGE_CONFIRMATION", "Están a punto de modificar el contrato numéro $numPolice.\n¿Desea continuar?");
             // POLICY_SUCCESSFULLY_MODIFIED is set twice in this block with the same text.
             Entity.Dico.SetValue("ES-POLICY_SUCCESSFULLY_MODIFIED", "EL CONTRATO N°$numpolice HA SI MODIFICADO CON EXITO.");
-            // This text uses "$numPolice" while the French and English versions use "$numpolice"
-            // and "$email". A caller that replaces only "$numpolice" leaves this token as it is.
-            Entity.Dico.SetValue("ES-POLICY_MODIFIED_AUTOMATICALY_SENT", "Están a punto de modificar el contrato numéro $numPolice.\n¿Desea continuar?");
+            Entity.Dico.SetValue("ES-POLICY_MODIFIED_AUTOMATICALY_SENT", "EL CONTRATO N°$numpolice HA SIDO MODIFICADO Y ENVIADO A $email.");
             Entity.Dico.SetValue("ES-POLICY_SUCCESSFULLY_MODIFIED", "EL CONTRATO N°$numpolice HA SI MODIFICADO CON EXITO.");
 
             Entity.Dico.SetValue("ES-EMAIL_OBJECT_AGENTCY_NOT_ACCREDITED", "Accreditation is processing");

@@ -1,0 +1,19 @@
+using Dorvarex.Entity;
+using Dorvarex.webServiceManager;
+using Xunit;
+
+namespace Dorvarex.Tests
+{
+    public class LabelTests
+    {
+        [Fact]
+        public void SpanishTextsSayWhatTheFrenchAndEnglishSay()
+        {
+            ServiceManager.initDicoLibelle();
+
+            string modifiedAndSent = Dico.GetValue<string>("ES-POLICY_MODIFIED_AUTOMATICALY_SENT");
+            Assert.Contains("$numpolice", modifiedAndSent);
+            Assert.Contains("$email", modifiedAndSent);
+        }
+    }
+}
