@@ -1043,7 +1043,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-CODE_REDUCTION_FAMILLE", "Familia");
 
             Entity.Dico.SetValue("ES-MESSAGE_CONFIRMATION_TRAINING", "El modo formación esta activado.\nLa póliza de seguro no estara reflectada en produccion.");
-            Entity.Dico.SetValue("ES-PRACTICE_TRAINING_ONLY", "Sólo tiene acceso a este producto en modo formación.\nVuelva en la ficha [Seguro] después desactive la casilla [Modo formación] para continuar sus pruebas.");
+            Entity.Dico.SetValue("ES-PRACTICE_TRAINING_ONLY", "Sólo tiene acceso a este producto en modo formación.\nVuelva en la ficha [Seguro] después marque la casilla [Modo formación] para continuar sus pruebas.");
 
             Entity.Dico.SetValue("ES-TAUX_COMMISSION", "Modificar la prima de seguro");
             Entity.Dico.SetValue("ES-SAISIR_TAUX_COMMISSION", "Por favor introduzca el importe de la prima de seguro");
