@@ -1118,9 +1118,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-INFO_BULLE_PAYS_EMISSION", "País de emisión");
             Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EMISSION", "Fecha de emisión : dd/mm/yy");
             Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION", "Fecha de expiración : dd/mm/yy");
-            // The card expiry hint shows a pattern different from the French and English hints.
-            // The format is display text only, so whatever the code checks is decided elsewhere.
-            Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION_CC", "Fecha de expiración : dd/yy");
+            Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION_CC", "Fecha de expiración : mm/yy");
 
             Entity.Dico.SetValue("ES-TEL_URGENCE", "Téléfono");
             Entity.Dico.SetValue("ES-ICS TELEFONO DEL SUSCRIPTOR", "TEL. URGENCE");
