@@ -245,6 +245,8 @@ namespace Dorvarex.webServiceManager
                         //par pax
                         myVoucher.typeContrat = "PER_PAX";
                         int i = 0;
+                        int totalPremium = 0;
+                        int totalTripPriceIncludingInsurance = 0;
                         foreach (brasavanTransactionParametersListElementIPBPassenger myPaxIPB in myIPBRESData.transaction.parameters.listElementIPB.passenger)
                         {
 
@@ -253,18 +255,19 @@ namespace Dorvarex.webServiceManager
                             // + 8500 = 128500, which is shown as "128.50". A non-integer value
                             // throws and ends up in the catch block.
                             int tripPriceIncludingInsurance = int.Parse(myPaxIPB.grossTripValue.Value) + int.Parse(myPaxIPB.grossPremium.Value);
+                            totalPremium += int.Parse(myPaxIPB.grossPremium.Value);
+                            totalTripPriceIncludingInsurance += tripPriceIncludingInsurance;
                             // The first passenger fills the voucher's header fields: document
-                            // link, ID and premium. The premium shown is that first passenger's
-                            // own premium, not the total.
+                            // link and ID. The premium and trip price are the totals over all
+                            // passengers.
                             if (i == 0)
                             {
                                 myVoucher.UrlVoucher = myPaxIPB.documentLink;
                                 myVoucher.UrlIF = myIPBRESData.transaction.parameters.listElementIPB.insurance.ifLink;
                                 myVoucher.ID = myPaxIPB.policyNumber;
-
-                                myVoucher.totalPremiumAmount = (double.Parse(myPaxIPB.grossPremium.Value, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture);
-                                myVoucher.TripPriceIncludingInsurance = (double.Parse(tripPriceIncludingInsurance.ToString(), CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture);
                             }
+                            myVoucher.totalPremiumAmount = (double.Parse(totalPremium.ToString(), CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture);
+                            myVoucher.TripPriceIncludingInsurance = (double.Parse(totalTripPriceIncludingInsurance.ToString(), CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture);
                             // NumPax is the position of the passenger in the response, starting at
                             // 0. TripPriceVAT keeps the raw thousandths value without scaling.
                             PassengerPolicyList.Add(new PassengerPolicy() { NumPax = i.ToString(), policyNumber = myPaxIPB.policyNumber, Firstname = myPaxIPB.firstName, Lastname = myPaxIPB.lastName, TripPriceVAT = myPaxIPB.grossTripValue.Value, premiumAmount = (double.Parse(myPaxIPB.grossPremium.Value, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture), TripPriceIncludingInsurance = (double.Parse(tripPriceIncludingInsurance.ToString(), CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture) });
