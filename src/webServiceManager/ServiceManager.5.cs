@@ -1043,7 +1043,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-CODE_REDUCTION_FAMILLE", "Familia");
 
             Entity.Dico.SetValue("ES-MESSAGE_CONFIRMATION_TRAINING", "El modo formación esta activado.\nLa póliza de seguro no estara reflectada en produccion.");
-            Entity.Dico.SetValue("ES-PRACTICE_TRAINING_ONLY", "Sólo tiene acceso a este producto en modo formación.\nVuelva en la ficha [Seguro] después desactive la casilla [Modo formación] para continuar sus pruebas.");
+            Entity.Dico.SetValue("ES-PRACTICE_TRAINING_ONLY", "Sólo tiene acceso a este producto en modo formación.\nVuelva en la ficha [Seguro] después marque la casilla [Modo formación] para continuar sus pruebas.");
 
             Entity.Dico.SetValue("ES-TAUX_COMMISSION", "Modificar la prima de seguro");
             Entity.Dico.SetValue("ES-SAISIR_TAUX_COMMISSION", "Por favor introduzca el importe de la prima de seguro");
@@ -1118,9 +1118,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-INFO_BULLE_PAYS_EMISSION", "País de emisión");
             Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EMISSION", "Fecha de emisión : dd/mm/yy");
             Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION", "Fecha de expiración : dd/mm/yy");
-            // The card expiry hint shows a pattern different from the French and English hints.
-            // The format is display text only, so whatever the code checks is decided elsewhere.
-            Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION_CC", "Fecha de expiración : dd/yy");
+            Entity.Dico.SetValue("ES-INFO_BULLE_DATE_EXPERATION_CC", "Fecha de expiración : mm/yy");
 
             Entity.Dico.SetValue("ES-TEL_URGENCE", "Téléfono");
             Entity.Dico.SetValue("ES-ICS TELEFONO DEL SUSCRIPTOR", "TEL. URGENCE");
@@ -1191,9 +1189,7 @@ namespace Dorvarex.webServiceManager
             Entity.Dico.SetValue("ES-MODIFY_MESSAGE_CONFIRMATION", "Están a punto de modificar el contrato numéro $numPolice.\n¿Desea continuar?");
             // POLICY_SUCCESSFULLY_MODIFIED is set twice in this block with the same text.
             Entity.Dico.SetValue("ES-POLICY_SUCCESSFULLY_MODIFIED", "EL CONTRATO N°$numpolice HA SI MODIFICADO CON EXITO.");
-            // This text uses "$numPolice" while the French and English versions use "$numpolice"
-            // and "$email". A caller that replaces only "$numpolice" leaves this token as it is.
-            Entity.Dico.SetValue("ES-POLICY_MODIFIED_AUTOMATICALY_SENT", "Están a punto de modificar el contrato numéro $numPolice.\n¿Desea continuar?");
+            Entity.Dico.SetValue("ES-POLICY_MODIFIED_AUTOMATICALY_SENT", "EL CONTRATO N°$numpolice HA SIDO MODIFICADO Y ENVIADO A $email.");
             Entity.Dico.SetValue("ES-POLICY_SUCCESSFULLY_MODIFIED", "EL CONTRATO N°$numpolice HA SI MODIFICADO CON EXITO.");
 
             Entity.Dico.SetValue("ES-EMAIL_OBJECT_AGENTCY_NOT_ACCREDITED", "Accreditation is processing");

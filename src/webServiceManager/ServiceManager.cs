@@ -86,7 +86,7 @@ namespace Dorvarex.webServiceManager
                 myProfile.LanguageName = LanguageName.ToUpper();
                 myProfile.CurrencyCode = CurrencyCode;
                 myProfile.CurrencyName = CurrencyName;
-                myProfile.LastConnection = DateTime.Now.ToString("dd/MM/yyyy");
+                myProfile.LastConnection = DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 myProfile.codeGds = Dorvarex.Entity.Dico.GetValue<string>("CODE_GDS");
                 myProfile.Group = "0";
@@ -351,10 +351,10 @@ namespace Dorvarex.webServiceManager
                         {
 
                             // An origin country that has already been seen and equals the last
-                            // non-connection destination country means the trip goes back there,
-                            // so the request stops being one-way. Because of this, the order of
-                            // the segments matters.
-                            if (airSegment.Origin.CountryCode == server) paramPricingREquestData.oneWay = "";
+                            // non-connection destination country, on a segment that leaves that
+                            // country, means the trip goes back, so the request stops being
+                            // one-way. Because of this, the order of the segments matters.
+                            if (airSegment.Origin.CountryCode == server && airSegment.Destination.CountryCode != server) paramPricingREquestData.oneWay = "";
 
                         }
 
@@ -742,8 +742,8 @@ namespace Dorvarex.webServiceManager
                     }
 
                     // GetPassengers looks up every passenger's type in the table. A type that is
-                    // missing from it, such as a passenger not covered by any flight fare, causes
-                    // a null dereference and sends control to the outer catch.
+                    // missing from it, such as a passenger not covered by any flight fare, is
+                    // priced "0".
                     lvPassengers = GetPassengers( bookingFile.Passengers, myProfile, htTripPricePerTypePax, ref TripPriceVAT);
 
                 }
@@ -881,8 +881,7 @@ namespace Dorvarex.webServiceManager
                             {
                                 // With a single address, it goes to passenger 0. With several,
                                 // address i goes to passenger i-1, so the first address is never
-                                // given to a passenger. An index past the end of the passenger
-                                // list throws.
+                                // given to a passenger, nor are addresses past the last passenger.
                                 if (bookingFile.EmailAddresses.Count == 1)
                                 {
 
@@ -890,7 +889,7 @@ namespace Dorvarex.webServiceManager
 
                                 }else
                                 {
-                                    if (i > 0)
+                                    if (i > 0 && i <= paramPricingREquestData.PassengersList.Count)
                                     {
                                        paramPricingREquestData.PassengersList[i - 1].email = emailAddress.Address.Replace("--", "_");
                                     }
@@ -948,7 +947,7 @@ namespace Dorvarex.webServiceManager
                         paramSubscriber.secretCode = bookingFile.FormOfPayment.CardSecurityCode;
                         paramSubscriber.creditCardNumber = bookingFile.FormOfPayment.CreditCardNumber;
                         if (!string.IsNullOrEmpty(bookingFile.FormOfPayment.CreditCardCardholder)) paramSubscriber.cardHolder = bookingFile.FormOfPayment.CreditCardCardholder;
-                        paramSubscriber.expirationDate = bookingFile.FormOfPayment.CreditCardExpirationDate.ToString("MM/yy");
+                        paramSubscriber.expirationDate = bookingFile.FormOfPayment.CreditCardExpirationDate.ToString("MM/yy", System.Globalization.CultureInfo.InvariantCulture);
 
                     }
 
@@ -1040,7 +1039,7 @@ namespace Dorvarex.webServiceManager
                 // "JOHNMR" becomes "JOHN" with gender "MR".
                 passengerFirstName = passengerFirstName.Substring(0, passenger.FirstName.Length - passengerGender.Length);
 
-                paramTripPriceFLT = paramTripPriceFLT + double.Parse(tripPricePerTypePax[GetPassengerType(passenger.PassengerType)].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                paramTripPriceFLT = paramTripPriceFLT + double.Parse((tripPricePerTypePax[GetPassengerType(passenger.PassengerType)] ?? "0").ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                 string passengerBirthDate = "";
                 if (!String.IsNullOrEmpty(passenger.NameRemark)) passengerBirthDate = getBirthDate(passenger.NameRemark);
@@ -1054,7 +1053,7 @@ namespace Dorvarex.webServiceManager
                         Firstname = passengerFirstName,
                         Lastname = passenger.LastName,
                         Type = GetPassengerType(passenger.PassengerType), // dummy for submit calcul
-                        TripPriceVAT = (tripPricePerTypePax[GetPassengerType(passenger.PassengerType)].ToString()).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint),
+                        TripPriceVAT = ((tripPricePerTypePax[GetPassengerType(passenger.PassengerType)] ?? "0").ToString()).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint),
                         Birthdate = passengerBirthDate
                     }
                     );

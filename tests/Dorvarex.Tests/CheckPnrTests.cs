@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using Dorvarex.Entity;
 using Dorvarex.webServiceManager;
+using Travelport.TravelData;
 using Xunit;
 
 namespace Dorvarex.Tests
@@ -35,6 +38,49 @@ namespace Dorvarex.Tests
             Assert.Equal(new[] { "MR", "MRS" }, passengers.ConvertAll(p => p.Gender));
             Assert.All(passengers, p => Assert.Equal("612.40", p.TripPriceVAT));
             Assert.Equal("SMITH", subscriber.LastName);
+        }
+
+        [Fact]
+        public void OneWayTripsAreNotTakenForReturnTrips()
+        {
+            // Paris - New York connecting to Los Angeles.
+            var booking = HostBooking.ReturnFlight();
+            booking.AirSegments[0].Connection = true;
+            booking.AirSegments[1].Destination = new PlaceInformation { Code = "LAX", CountryCode = "US" };
+            Assert.True(CheckPnr(out var pricing, out _, out _));
+            Assert.Equal("1", pricing.oneWay);
+
+            // Paris - Nice.
+            booking.Segments.RemoveAt(1);
+            booking.AirSegments.RemoveAt(1);
+            booking.AirSegments[0].Destination = new PlaceInformation { Code = "NCE", CountryCode = "FR" };
+            Assert.True(CheckPnr(out pricing, out _, out _));
+            Assert.Equal("1", pricing.oneWay);
+        }
+
+        [Fact]
+        public void PassengerWithoutAFiledFareGetsNoTripPrice()
+        {
+            var booking = HostBooking.ReturnFlight();
+            var infant = new Person { FirstName = "LEOMSTR", LastName = "SMITH", PassengerType = PassengerType.Infant };
+            booking.Passengers = new ReadOnlyCollection<Person>(booking.Passengers.Concat(new[] { infant }).ToList());
+
+            Assert.True(CheckPnr(out _, out var passengers, out _));
+
+            Assert.Equal(new[] { "612.40", "612.40", "0" }, passengers.ConvertAll(p => p.TripPriceVAT));
+        }
+
+        [Fact]
+        public void EmailAddressesBeyondThePassengersDoNotFailTheCheck()
+        {
+            var booking = HostBooking.ReturnFlight();
+            foreach (string address in new[] { "smith@example.com", "john@example.com", "jane@example.com", "office@example.com" })
+                booking.EmailAddresses.Add(new BookingFileEmailAddress(address, true));
+
+            Assert.True(CheckPnr(out _, out var passengers, out var subscriber));
+
+            Assert.Equal("smith@example.com", subscriber.emailAddress);
+            Assert.Equal(new[] { "john@example.com", "jane@example.com" }, passengers.ConvertAll(p => p.email));
         }
     }
 }
