@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Dorvarex.Tests
 {
+    [Collection("engine")]
     public class LabelTests
     {
         [Fact]
