@@ -1,5 +1,4 @@
 using Dorvarex.Entity;
-using Dorvarex.webServiceManager;
 using Xunit;
 
 namespace Dorvarex.Tests
@@ -10,8 +9,6 @@ namespace Dorvarex.Tests
         [Fact]
         public void SpanishTextsSayWhatTheFrenchAndEnglishSay()
         {
-            ServiceManager.initDicoLibelle();
-
             string modifiedAndSent = Dico.GetValue<string>("ES-POLICY_MODIFIED_AUTOMATICALY_SENT");
             Assert.Contains("$numpolice", modifiedAndSent);
             Assert.Contains("$email", modifiedAndSent);
