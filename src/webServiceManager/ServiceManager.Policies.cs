@@ -55,8 +55,8 @@ namespace Dorvarex.webServiceManager
                 BrasavanXmlEngineWsSoapClient wsClient = GetClient();
 
 
-                IPPREQFactory myactoryProducts = new IPPREQFactory();
-                string requestIPP = myactoryProducts.CreateRequest(myProfile, paramAuthenitcation, paramPricingREquestData, myIDTransaction);
+                IPPREQFactory myIPPFactory = new IPPREQFactory();
+                string requestIPP = myIPPFactory.CreateRequest(myProfile, paramAuthenitcation, paramPricingREquestData, myIDTransaction);
 
                 // Bare ampersands in the response are escaped before parsing so the XML parser
                 // accepts them. Any entity that is already escaped becomes double-escaped.
@@ -191,8 +191,8 @@ namespace Dorvarex.webServiceManager
 
                 BrasavanXmlEngineWsSoapClient wsClient = GetClient();
 
-                IPBREQFactory myactoryProducts = new IPBREQFactory();
-                string requestIPB = myactoryProducts.CreateRequest(myProfile, paramAuthenitcation, paramPricingREquestData, myIDTransaction);
+                IPBREQFactory myIPBFactory = new IPBREQFactory();
+                string requestIPB = myIPBFactory.CreateRequest(myProfile, paramAuthenitcation, paramPricingREquestData, myIDTransaction);
 
                 //test si FBP exist dans les sous-provider de l'agence
                 bool commandeForcer = false;
@@ -749,14 +749,14 @@ namespace Dorvarex.webServiceManager
             {
 
                 BrasavanXmlEngineWsSoapClient wsClient = GetClient();
-                ISHORQFactory myactoryProducts = new ISHORQFactory();
+                ISHORQFactory myISHOFactory = new ISHORQFactory();
 
                 foreach (Company currentCpny in companyList)
                 {
                     string companyCountry = currentCpny.Code + currentCpny.Country;
 
                     string requestProducts;
-                        requestProducts = myactoryProducts.CreateRequest(currentCpny.Code, currentCpny.Country,
+                        requestProducts = myISHOFactory.CreateRequest(currentCpny.Code, currentCpny.Country,
                                 typeProduit, myProfile, paramAuthenitcation, paramPricingREquestData, myIDTransaction);
 
 
