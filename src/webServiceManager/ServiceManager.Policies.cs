@@ -342,7 +342,7 @@ namespace Dorvarex.webServiceManager
         {
             bool Result = true;
 
-            string i = myProfile.LanguageCodeUsed;
+            string languageCodeUsed = myProfile.LanguageCodeUsed;
 
             // Cancel and search IDs have no group prefix, unlike pricing and booking.
             string myIDTransaction = "1G" + DateTime.Now.ToString("yyyyMMdd") + DateTime.Now.TimeOfDay.ToString().Replace(":", "").Replace(".", "");
@@ -362,7 +362,7 @@ namespace Dorvarex.webServiceManager
                     if (myProfile.sendCancelByEmail == "Y")
                     {
 
-                        MessageBoxResult res = UIHelper.Instance.ShowMessageBox(Dorvarex.Entity.Dico.GetValue<string>(i + "-CONFIRM_CANCEL_BY_EMAIL")
+                        MessageBoxResult res = UIHelper.Instance.ShowMessageBox(Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-CONFIRM_CANCEL_BY_EMAIL")
                         .Replace("$NUMPOLICE$",paramPolicy.ConfirmationNumber)
                         .Replace("$COMPANY$",paramPolicy.InsuranceCopanyCodeName), MessageBoxButton.YesNo);
 
@@ -732,16 +732,16 @@ namespace Dorvarex.webServiceManager
 
             string imageIF = "";
 
-            string i = myProfile.LanguageCodeUsed;
+            string languageCodeUsed = myProfile.LanguageCodeUsed;
             double premiumBrutTTC=0;
 
             //défaut : reserver
-            string libConfirm = Dorvarex.Entity.Dico.GetValue<string>(i + "-CONFIRM");
-            string toolConfirm = Dorvarex.Entity.Dico.GetValue<string>(i + "-CONFIRM");
+            string libConfirm = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-CONFIRM");
+            string toolConfirm = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-CONFIRM");
             if (myProfile.deepLink)
             {
-                toolConfirm = Dorvarex.Entity.Dico.GetValue<string>(i + "-SEND_DEEPLINK");
-                libConfirm = Dorvarex.Entity.Dico.GetValue<string>(i + "-ENVOYER");
+                toolConfirm = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-SEND_DEEPLINK");
+                libConfirm = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-ENVOYER");
 
             }
 
@@ -869,7 +869,7 @@ namespace Dorvarex.webServiceManager
                                                 imageDownloadIFT = imageIF,
                                                 urlIFT = product.ifLink,
                                                 premiuemToolTip = "",
-                                                ifToolTip = Dorvarex.Entity.Dico.GetValue<string>(i + "-IFT"),
+                                                ifToolTip = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-IFT"),
                                                 commissionToolTip = "",
                                                 btBookingToolTip = toolConfirm,
                                                 libBtBooking = libConfirm,
@@ -909,7 +909,7 @@ namespace Dorvarex.webServiceManager
                                                 imageDownloadIFT = imageIF,
                                                 urlIFT = product.ifLink,
                                                 premiuemToolTip = "",
-                                                ifToolTip = Dorvarex.Entity.Dico.GetValue<string>(i + "-IFT"),
+                                                ifToolTip = Dorvarex.Entity.Dico.GetValue<string>(languageCodeUsed + "-IFT"),
                                                 commissionToolTip = "",
                                                 btBookingToolTip = toolConfirm,
                                                 libBtBooking = libConfirm,
