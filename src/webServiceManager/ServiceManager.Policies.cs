@@ -509,14 +509,14 @@ namespace Dorvarex.webServiceManager
                         string fontColor = "Black";
                         // Amounts are in thousandths. For example, 12345 becomes "12.35", and the
                         // dot is then replaced with the profile's decimal point.
-                        string mm = (double.Parse(policySearch.grossPremium, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", myProfile.DecimalPoint);
-                        string nn = (double.Parse(policySearch.commissionValue, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", myProfile.DecimalPoint);
+                        string shownPremium = (double.Parse(policySearch.grossPremium, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", myProfile.DecimalPoint);
+                        string shownCommission = (double.Parse(policySearch.commissionValue, CultureInfo.InvariantCulture) / 1000).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", myProfile.DecimalPoint);
 
                         // State "Q" policies are shown as negative amounts in red.
                         if (policySearch.state == "Q")
                         {
-                            mm = "-" + mm;
-                            nn = "-" + nn;
+                            shownPremium = "-" + shownPremium;
+                            shownCommission = "-" + shownCommission;
 
                             fontColor = "Red";
 
@@ -531,23 +531,23 @@ namespace Dorvarex.webServiceManager
                         if (PNR == "-") msgStatePolicy = "NOPNR";
                         msgStatePolicy = Dorvarex.Entity.Dico.GetValue<string>(msgStatePolicy + policySearch.state);
 
-                        string serv = policySearch.policyNumber;
+                        string shownPolicyNumber = policySearch.policyNumber;
 
-                        string ServPolicy = policySearch.state;
+                        string shownState = policySearch.state;
 
                         // When deepLink is on, a policy number containing "DLK-" is shown as
                         // PENDING in place of its real number and state.
-                        if (myProfile.deepLink && serv.Contains("DLK-"))
+                        if (myProfile.deepLink && shownPolicyNumber.Contains("DLK-"))
                         {
 
                             msgStatePolicy = Dorvarex.Entity.Dico.GetValue<string>("PENDING");
-                            serv = "PENDING";
-                            ServPolicy = "PENDING";
+                            shownPolicyNumber = "PENDING";
+                            shownState = "PENDING";
 
                         }
 
 
-                        if (myProfile.commissionVisible == "HC") nn = "-";
+                        if (myProfile.commissionVisible == "HC") shownCommission = "-";
 
                         string departureAirport = "";
                         string arrivalAirport = "";
@@ -584,7 +584,7 @@ namespace Dorvarex.webServiceManager
                                 searchList.Add(new Search()
                                 {
                                     uriStateImage = msgStatePolicy,
-                                    state = ServPolicy,
+                                    state = shownState,
                                     companyCode = policySearch.companyCode,
                                     companyCountry = policySearch.companyCountry,
                                     companyName = policySearch.companyName,
@@ -598,14 +598,14 @@ namespace Dorvarex.webServiceManager
                                     subscriptionDate = DateTime.ParseExact(policySearch.subscriptionDate, "yyyyMMdd", CultureInfo.InvariantCulture).ToString(Dorvarex.Entity.Dico.GetValue<string>(myProfile.LanguageCodeUsed + "-FORMAT_DATE")),
                                     subscriberName = policySearch.subscriberName,
                                     pnrNumber = PNR,
-                                    policyNumber = serv,
+                                    policyNumber = shownPolicyNumber,
                                     idTransaction = policySearch.idTransaction,
                                     urlGetVoucher = policySearch.documentLink,
                                     urlGetIF = policySearch.ifLink,
                                     defaultCurrency = policySearch.defaultCurrency,
                                     currencyUsed = policySearch.currencyUsed,
-                                    grossPremium = mm,
-                                    commissionValue = nn,
+                                    grossPremium = shownPremium,
+                                    commissionValue = shownCommission,
                                     fontColor = fontColor,
                                     departureDate = policySearch.departureDate,
                                     departureAirport = departureAirport,
@@ -624,7 +624,7 @@ namespace Dorvarex.webServiceManager
                                     searchList.Add(new Search()
                                     {
                                         uriStateImage = msgStatePolicy,
-                                        state = ServPolicy,
+                                        state = shownState,
                                         companyCode = policySearch.companyCode,
                                         companyCountry = policySearch.companyCountry,
                                         companyName = policySearch.companyName,
@@ -636,14 +636,14 @@ namespace Dorvarex.webServiceManager
                                         subscriptionDate = DateTime.ParseExact(policySearch.subscriptionDate, "yyyyMMdd", CultureInfo.InvariantCulture).ToString(Dorvarex.Entity.Dico.GetValue<string>(myProfile.LanguageCodeUsed + "-FORMAT_DATE")),
                                         subscriberName = policySearch.subscriberName,
                                         pnrNumber = PNR,
-                                        policyNumber = serv,
+                                        policyNumber = shownPolicyNumber,
                                         idTransaction = policySearch.idTransaction,
                                         urlGetVoucher = policySearch.documentLink,
                                         urlGetIF = policySearch.ifLink,
                                         defaultCurrency = policySearch.defaultCurrency,
                                         currencyUsed = policySearch.currencyUsed,
-                                        grossPremium = mm,
-                                        commissionValue = nn,
+                                        grossPremium = shownPremium,
+                                        commissionValue = shownCommission,
                                         fontColor = fontColor,
                                         departureDate = policySearch.departureDate,
                                         departureAirport = departureAirport,
