@@ -787,18 +787,18 @@ namespace Dorvarex.webServiceManager
                             }
 
 
-                            List<string> listguarantenotOptionalCode = new List<string>();
+                            List<string> optionalGuaranteeCodes = new List<string>();
                             premiumBrutTTC = 0;
-                            string grscode = "";
-                            string libguaramtee = "";
+                            string guaranteeCodes = "";
+                            string libGuarantee = "";
 
                             if (product.optionalGuarantee != null)
                             {
                                 foreach (brasavanTransactionParametersListElementISHOProductOptionalGuarantee opt in product.optionalGuarantee)
                                 {
 
-                                    grscode = grscode + "*" + opt.code;
-                                    listguarantenotOptionalCode.Add(opt.code);
+                                    guaranteeCodes = guaranteeCodes + "*" + opt.code;
+                                    optionalGuaranteeCodes.Add(opt.code);
                                     // This parse uses the current culture, unlike the invariant
                                     // parses elsewhere. The premium is the product premium plus
                                     // every optional guarantee. For example, 30.00 + 5.50 gives
@@ -807,7 +807,7 @@ namespace Dorvarex.webServiceManager
 
                                     // When a product has several guarantees, the last guarantee's
                                     // name becomes the label.
-                                    libguaramtee = opt.name;
+                                    libGuarantee = opt.name;
 
 
                                 }
@@ -816,7 +816,7 @@ namespace Dorvarex.webServiceManager
 
                             premiumBrutTTC = premiumBrutTTC + double.Parse(product.grossPremium.ToString());
 
-                            if (!string.IsNullOrEmpty(libguaramtee)) productLibClient = libguaramtee;
+                            if (!string.IsNullOrEmpty(libGuarantee)) productLibClient = libGuarantee;
 
                             // Products whose total premium is zero or less are left out.
                             if (premiumBrutTTC>0)
@@ -858,8 +858,8 @@ namespace Dorvarex.webServiceManager
                                                 productName = product.name,
                                                 productType = productType,
                                                 commissionType = commissType,
-                                                companyProductCode = companyCountry + "/" + product.code + grscode + "-" + productLibClient,
-                                                listGuaranteeOptionalCode = listguarantenotOptionalCode,
+                                                companyProductCode = companyCountry + "/" + product.code + guaranteeCodes + "-" + productLibClient,
+                                                listGuaranteeOptionalCode = optionalGuaranteeCodes,
                                                 SortedCommissionAmount = Math.Round(product.commissionValue, 2),
 
 
@@ -901,8 +901,8 @@ namespace Dorvarex.webServiceManager
                                                 productName = product.name,
                                                 productType = productType,
                                                 commissionType = commissType,
-                                                companyProductCode = companyCountry + "/" + product.code + grscode + "-" + productLibClient,
-                                                listGuaranteeOptionalCode = listguarantenotOptionalCode,
+                                                companyProductCode = companyCountry + "/" + product.code + guaranteeCodes + "-" + productLibClient,
+                                                listGuaranteeOptionalCode = optionalGuaranteeCodes,
                                                 SortedCommissionAmount = Math.Round(product.commissionValue, 2),
                                                 CommissionAmount = commissAmount,
                                                 PremiumAmount = premiumBrutTTC.ToString("0.00", CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint),
