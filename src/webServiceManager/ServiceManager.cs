@@ -220,8 +220,8 @@ namespace Dorvarex.webServiceManager
 
 
           
-            string server = "";
-            string producer = "";
+            string destinationCountryCode = "";
+            string destinationAirportCode = "";
           
 
             Dorvarex.Entity.subscriberAddress paramaddress = new Dorvarex.Entity.subscriberAddress();
@@ -317,12 +317,12 @@ namespace Dorvarex.webServiceManager
                         
                         // The destination check runs before the origin check in the same pass. A
                         // country first reached as a destination is therefore never added to
-                        // CountryCodeList here; it is only appended later, through server.
+                        // CountryCodeList here; it is only appended later, through destinationCountryCode.
                         if (!htCountry.ContainsKey(airSegment.Destination.CountryCode))
                         {
 
                             // Only non-connection segments record their destination. As a result,
-                            // server and producer end up holding the destination of the last such
+                            // destinationCountryCode and destinationAirportCode end up holding the destination of the last such
                             // segment in the booking order.
                             if (airSegment.Connection == false)
                             {
@@ -330,8 +330,8 @@ namespace Dorvarex.webServiceManager
 
                                 htCountry.Add(airSegment.Destination.CountryCode, airSegment.Destination.CountryCode);
 
-                                server = airSegment.Destination.CountryCode;
-                                producer = airSegment.Destination.Code;
+                                destinationCountryCode = airSegment.Destination.CountryCode;
+                                destinationAirportCode = airSegment.Destination.Code;
 
                             }
 
@@ -354,7 +354,7 @@ namespace Dorvarex.webServiceManager
                             // non-connection destination country, on a segment that leaves that
                             // country, means the trip goes back, so the request stops being
                             // one-way. Because of this, the order of the segments matters.
-                            if (airSegment.Origin.CountryCode == server && airSegment.Destination.CountryCode != server) paramPricingREquestData.oneWay = "";
+                            if (airSegment.Origin.CountryCode == destinationCountryCode && airSegment.Destination.CountryCode != destinationCountryCode) paramPricingREquestData.oneWay = "";
 
                         }
 
@@ -620,10 +620,10 @@ namespace Dorvarex.webServiceManager
 
                 // The destination of the last non-connection flight is appended last, after all
                 // origins and rental or hotel countries.
-                if (server != "") CountryCodeList.Add(server);
+                if (destinationCountryCode != "") CountryCodeList.Add(destinationCountryCode);
                 paramPricingREquestData.CountryCodeList = CountryCodeList;
 
-                if (producer != "") AirportCodeList.Add(producer);
+                if (destinationAirportCode != "") AirportCodeList.Add(destinationAirportCode);
                 paramPricingREquestData.airportCodeList = AirportCodeList;
 
 
