@@ -627,12 +627,12 @@ namespace Dorvarex.webServiceManager
                 paramPricingREquestData.airportCodeList = AirportCodeList;
 
 
-                string resultItinérary = "";
+                string separator = "";
                 foreach (string code in paramPricingREquestData.airportCodeList)
                 {
                      // The codes are joined with "*" between them, for example "CDG*JFK".
-                     paramPricingREquestData.itinerary = paramPricingREquestData.itinerary + resultItinérary + code;
-                     resultItinérary = "*";
+                     paramPricingREquestData.itinerary = paramPricingREquestData.itinerary + separator + code;
+                     separator = "*";
                 }
 
 
@@ -661,8 +661,8 @@ namespace Dorvarex.webServiceManager
                         // whenever both a car and a hotel were read.
                         if (string.Compare(startCAR, startHTL) == 0 && string.Compare(endCAR, endHTL) == 0)
                         {
-                            string i = (lvPassengers.Count + 1).ToString();
-                            addPaxDirectSell(i, startHTL, endHTL, ref lvPassengers);
+                            string numPax = (lvPassengers.Count + 1).ToString();
+                            addPaxDirectSell(numPax, startHTL, endHTL, ref lvPassengers);
                             directSell = true;
                         }
                     }
