@@ -115,7 +115,7 @@ namespace Dorvarex.webServiceManager
 
                 // The received-from entry is sent before ER so that the end transaction has a
                 // received field.
-                ReadOnlyCollection<string> invoiceResult = comFactory.SendTerminalCommand("R.RF");
+                ReadOnlyCollection<string> rfResult = comFactory.SendTerminalCommand("R.RF");
 
                 if (doER)
                 {
@@ -188,7 +188,7 @@ namespace Dorvarex.webServiceManager
                 TEControl teControl = UIHelper.Instance.CurrentTEControl;
                 Travelport.TravelData.Factory.SessionedCommunicationFactory comFactory = teControl.Connection.CommunicationFactory;
 
-                object entripReturn;
+                object entryResult;
                 string hostCommand = "";
 
                 // When nbPax is 0, a new booking is built, so the ticketing line and agency phone
@@ -200,14 +200,14 @@ namespace Dorvarex.webServiceManager
                     for (int i = 0; i < paxName.Length; i++)
                     {
                         hostCommand = "N." + paxName[i];///Construction de l'entrée du PNR
-                        entripReturn = comFactory.SendTerminalCommand(hostCommand);
+                        entryResult = comFactory.SendTerminalCommand(hostCommand);
                     }
 
                     hostCommand = "T.T*";///interligne
-                    entripReturn = comFactory.SendTerminalCommand(hostCommand);
+                    entryResult = comFactory.SendTerminalCommand(hostCommand);
 
                     hostCommand = "P." + myProfile.AgencyCityCode + "B*" + numTel;///Telephone
-                    entripReturn = comFactory.SendTerminalCommand(hostCommand);
+                    entryResult = comFactory.SendTerminalCommand(hostCommand);
                 }
                 else
                 {
@@ -216,13 +216,13 @@ namespace Dorvarex.webServiceManager
                     for (int i = 0; i < paxName.Length; i++)
                     {
                         hostCommand = "N." + paxName[i];///Construction de l'entrée du PNR
-                        entripReturn = comFactory.SendTerminalCommand(hostCommand);
+                        entryResult = comFactory.SendTerminalCommand(hostCommand);
                     }
                 }
 
                 // The received-from entry is always sent last, in both branches.
                 hostCommand = "R.TT";///Construction de l'entrée du PNR
-                entripReturn = comFactory.SendTerminalCommand(hostCommand);
+                entryResult = comFactory.SendTerminalCommand(hostCommand);
             }
             catch (Exception ex)
             {
