@@ -205,10 +205,10 @@ namespace Dorvarex.webServiceManager
                 // The expiry must be at least five characters as two-digit month, one separator,
                 // two-digit year, for example "07/26" gives month 7 and year 26. Shorter or
                 // non-numeric input throws.
-                int strCreditCardExpMonth = int.Parse(expirationDate.Substring(0, 2));
-                int strCreditCardExpYear = int.Parse(expirationDate.Substring(3, 2));
+                int creditCardExpMonth = int.Parse(expirationDate.Substring(0, 2));
+                int creditCardExpYear = int.Parse(expirationDate.Substring(3, 2));
 
-                creditcard = new CreditCard(ccIssuer, strCreditCardNumber, strCreditCardExpMonth, strCreditCardExpYear, strCardholder, secretCode);
+                creditcard = new CreditCard(ccIssuer, strCreditCardNumber, creditCardExpMonth, creditCardExpYear, strCardholder, secretCode);
 
                 fop = new FormOfPayment(TypeOfPayment.CreditCard, creditcard);
             }
