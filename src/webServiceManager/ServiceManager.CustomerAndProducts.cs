@@ -615,7 +615,7 @@ namespace Dorvarex.webServiceManager
             return productList;
         }
 
-        public static bool callWsXBE(ref string Response, string request, int i)
+        public static bool callWsXBE(ref string Response, string request, int attempt)
         {
             bool callSuccess = true;
             try
@@ -627,7 +627,7 @@ namespace Dorvarex.webServiceManager
             }
             catch (Exception ex)
             {
-                Utilitaires.writeLog("Erreur : [callWsXBE] - tentative N°[" + i + "/5] : " + ex.Message);
+                Utilitaires.writeLog("Erreur : [callWsXBE] - tentative N°[" + attempt + "/5] : " + ex.Message);
                 callSuccess = false;
             }
             return callSuccess;
