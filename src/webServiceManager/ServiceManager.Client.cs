@@ -18,9 +18,7 @@ namespace Dorvarex.webServiceManager
             myBinding.MaxReceivedMessageSize = Int32.MaxValue;
             myBinding.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
             EndpointAddress myEndPoint = new EndpointAddress(url);
-            BrasavanXmlEngineWsSoapClient wsClient = new BrasavanXmlEngineWsSoapClient(myBinding, myEndPoint);
-            
-            return wsClient;
+            return new BrasavanXmlEngineWsSoapClient(myBinding, myEndPoint);
         }
 
     }
