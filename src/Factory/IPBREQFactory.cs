@@ -114,16 +114,16 @@ namespace Dorvarex.Factory
             if (!string.IsNullOrEmpty(paramPricingREquestData.CARrentalAmount) && paramPricingREquestData.CARrentalAmount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<CARrentalAmount>{0}</CARrentalAmount>", SecurityElement.Escape(paramPricingREquestData.CARrentalAmount)));
-            };
+            }
             if (!string.IsNullOrEmpty(paramPricingREquestData.HTLamount) && paramPricingREquestData.HTLamount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<HTLamount>{0}</HTLamount>", SecurityElement.Escape(paramPricingREquestData.HTLamount)));
-            };
+            }
             if (!string.IsNullOrEmpty(paramPricingREquestData.CRUamount) && paramPricingREquestData.CRUamount.Replace("0000", "0").Replace("0.00", "0") != "0")
             {
                 myRequest.AppendLine(string.Format("<CRUamount>{0}</CRUamount>", SecurityElement.Escape(paramPricingREquestData.CRUamount)));
-            };
-            myRequest.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", SecurityElement.Escape(myProfile.CurrencyCode), (Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)).ToString());
+            }
+            myRequest.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", SecurityElement.Escape(myProfile.CurrencyCode), (Double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)));
             myRequest.AppendLine("</travelPrice>");
             myRequest.AppendLine("</travel>");
             myRequest.AppendLine("<insurance>");
@@ -183,7 +183,7 @@ namespace Dorvarex.Factory
                     myRequest.AppendLine(string.Format("<relation>{0}</relation>", SecurityElement.Escape(passenger.relation)));
                 if (!string.IsNullOrEmpty(passenger.residence))
                     myRequest.AppendLine(string.Format("<residence>{0}</residence>", SecurityElement.Escape(passenger.residence)));
-                myRequest.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", SecurityElement.Escape(myProfile.CurrencyCode), (Double.Parse(passenger.TripPriceVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)).ToString());
+                myRequest.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", SecurityElement.Escape(myProfile.CurrencyCode), (Double.Parse(passenger.TripPriceVAT.Replace(",", "."), CultureInfo.InvariantCulture) * 1000).ToString("0", CultureInfo.InvariantCulture)));
                 if (!string.IsNullOrEmpty(passenger.DocumentType) || !string.IsNullOrEmpty(passenger.DeliveryCountry))
                 {
                     myRequest.AppendLine("<identity>");

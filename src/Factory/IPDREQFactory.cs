@@ -46,7 +46,7 @@ namespace Dorvarex.Factory
             sb.AppendLine("</header>");
             sb.AppendLine("<agency>");
             sb.AppendLine(string.Format("<idAgency>{0}</idAgency>", XmlValue(myProfile.agencyCode)));
-            sb.AppendLine(string.Format("          <iataCode>000000000</iataCode>"));
+            sb.AppendLine("          <iataCode>000000000</iataCode>");
             sb.AppendLine(string.Format("<country>{0}</country>", XmlValue(myProfile.CountryCode)));
             sb.AppendLine(string.Format("<travelAgentCode>{0}</travelAgentCode>", XmlValue(myProfile.SignIN)));
             sb.AppendLine(string.Format("<currency>{0}</currency>", XmlValue(myProfile.CurrencyCode)));
@@ -66,8 +66,8 @@ namespace Dorvarex.Factory
 				sb.AppendLine("<airportList>");
                 string firstAirport = paramPricingREquestData.airportCodeList[0];
                 sb.AppendLine(string.Format("<departureAirport>{0}</departureAirport>", XmlValue(firstAirport)));
-				int itemFinal = paramPricingREquestData.airportCodeList.Count - 1;
-				string lastAirport = paramPricingREquestData.airportCodeList[itemFinal];
+				int lastAirportIndex = paramPricingREquestData.airportCodeList.Count - 1;
+				string lastAirport = paramPricingREquestData.airportCodeList[lastAirportIndex];
                 sb.AppendLine(string.Format("<arrivalAirport>{0}</arrivalAirport>", XmlValue(lastAirport)));
                 sb.AppendLine(string.Format("<itinerary>{0}</itinerary>", XmlValue(paramPricingREquestData.itinerary)));
                 sb.AppendLine("</airportList>");
@@ -140,7 +140,7 @@ namespace Dorvarex.Factory
                 // Totals are sent in thousandths: "99.9" becomes 99900.
                 sb.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", myProfile.CurrencyCode,
                     (double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
-                    System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
+                    System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)));
                 sb.AppendLine("</travelPrice>");
                 sb.AppendLine("</travel>");
 
@@ -158,7 +158,7 @@ namespace Dorvarex.Factory
                     
                     sb.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", myProfile.CurrencyCode,
                         (double.Parse(item.TripPriceVAT.Replace(",", "."),
-                        System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
+                        System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)));
                     // Identity is emitted only when a document type is present, and the number is
                     // then always written, possibly empty.
                     if (!string.IsNullOrEmpty(item.DocumentType))

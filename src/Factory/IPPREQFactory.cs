@@ -74,8 +74,8 @@ namespace Dorvarex.Factory
 				// and arrival airports are the same.
 				string firstAirport = paramPricingREquestData.airportCodeList[0];
 				sb.AppendLine(string.Format("<departureAirport>{0}</departureAirport>", XmlValue(firstAirport)));
-				int itemFinal = paramPricingREquestData.airportCodeList.Count - 1;
-				string lastAirport = paramPricingREquestData.airportCodeList[itemFinal];
+				int lastAirportIndex = paramPricingREquestData.airportCodeList.Count - 1;
+				string lastAirport = paramPricingREquestData.airportCodeList[lastAirportIndex];
 				sb.AppendLine(string.Format("<arrivalAirport>{0}</arrivalAirport>", XmlValue(lastAirport)));
                 sb.AppendLine(string.Format("<itinerary>{0}</itinerary>", XmlValue(paramPricingREquestData.itinerary)));
                 sb.AppendLine("</airportList>");
@@ -152,7 +152,7 @@ namespace Dorvarex.Factory
 				// decimal separator.
 				sb.AppendLine(string.Format("<TotalGrossTV currency=\"{0}\">{1}</TotalGrossTV>", myProfile.CurrencyCode,
 					(double.Parse(paramPricingREquestData.TravelPriceAmountVAT.Replace(",", "."),
-					System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
+					System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)));
 				sb.AppendLine("</travelPrice>");
 				sb.AppendLine("</travel>");
 
@@ -227,7 +227,7 @@ namespace Dorvarex.Factory
 					// 300000.
 					sb.AppendLine(string.Format("<grossTripValue currency=\"{0}\">{1}</grossTripValue>", myProfile.CurrencyCode,
 						(double.Parse(item.TripPriceVAT.Replace(",", "."),
-						System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)).ToString());
+						System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString("0", System.Globalization.CultureInfo.InvariantCulture)));
 					// The identity block opens when either a document type or an issuing country
 					// is given, so it can hold a country without a type.
 					if (!string.IsNullOrEmpty(item.DocumentType) || !string.IsNullOrEmpty(item.DeliveryCountry))

@@ -29,8 +29,6 @@ namespace Dorvarex.Factory
             stringBuilder.AppendLine("         <header>");
             stringBuilder.AppendLine(string.Format("<GDSOrigin>{0}</GDSOrigin>", SecurityElement.Escape(myProfile.codeGds)));
             stringBuilder.AppendLine(string.Format("<interface>{0}</interface>", Dico.GetValue<string>("version")));
-            // Date and time are read from the local clock in two separate calls, so a request
-            // built across midnight can pair a new date with an old time.
             System.DateTime now = System.DateTime.Now;
             stringBuilder.AppendLine(string.Format("<sysdate>{0}</sysdate>", now.ToString("yyyyMMdd")));
             stringBuilder.AppendLine(string.Format("<systime>{0}</systime>", now.ToString("HHmm")));

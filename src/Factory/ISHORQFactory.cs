@@ -107,9 +107,9 @@ namespace Dorvarex.Factory
             {
                 // The supplied TripTypeList is sent only when the total price is zero, and then it
                 // is added after any FLT, CAR or HTL entries above.
-                foreach (string _TripTypeList in paramPricingREquestData.TripTypeList)
+                foreach (string tripType in paramPricingREquestData.TripTypeList)
                 {
-                    stringBuilder.AppendLine($"<tripType>{SecurityElement.Escape(_TripTypeList)}</tripType>");
+                    stringBuilder.AppendLine($"<tripType>{SecurityElement.Escape(tripType)}</tripType>");
                 }
             }
 

@@ -9,7 +9,7 @@ namespace Dorvarex.Factory
     public class SalesReportFactory
     {
         /// <summary>
-        /// Creation of the XMK Request
+        /// Creation of the XML Request
         /// </summary>
         /// <returns>String that contains the XML to validate the request</returns>
         public string CreateRequest(
