@@ -100,12 +100,12 @@ namespace Dorvarex
 
                 if (buttonIsPresent)
                 {
-                    Travelport.Smartpoint.Controls.SmartPnrContextualToolbarButton d = ctrl.PnrContextualToolbar.
+                    Travelport.Smartpoint.Controls.SmartPnrContextualToolbarButton existingButton = ctrl.PnrContextualToolbar.
                         FirstOrDefault(p => p is ToolbarButton);
 
                     // Removes only the first ToolbarButton found; any further ones stay in the
                     // toolbar.
-                    ctrl.PnrContextualToolbar.Remove(d);
+                    ctrl.PnrContextualToolbar.Remove(existingButton);
                 }
 
             }

@@ -24,18 +24,18 @@ namespace Sample.PNRIconFiller.Controls
         /// </summary>
         private void execDorvarex(object sender, RoutedEventArgs e)
         {
-            var w = UIHelper.Instance.CreateNewSmartDialogWindow("DORVAREX_MAINVIEW_TEMPLATE");
-            var v = new MainView { DataContext = new MainViewModel() };
+            var window = UIHelper.Instance.CreateNewSmartDialogWindow("DORVAREX_MAINVIEW_TEMPLATE");
+            var view = new MainView { DataContext = new MainViewModel() };
 
             // Each window gets its own MainView and MainViewModel, so no state is shared between
             // windows.
-            w.Content = v;
-            w.Width = 820;
-            w.Height = 600;
-            w.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-            w.Title = "DorvaRex - Travel insurance Booking interface";
+            window.Content = view;
+            window.Width = 820;
+            window.Height = 600;
+            window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            window.Title = "DorvaRex - Travel insurance Booking interface";
             
-            w.Show();
+            window.Show();
         }
 
 
