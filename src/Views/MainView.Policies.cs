@@ -422,7 +422,6 @@ namespace Dorvarex.Views
             {
                 string hperLink = myButton.Name;
                 string myTag = Convert.ToString(myButton.Tag);
-                string prefix = "", myTimnr = "", myDxnr = "";
 
 
                 switch (hperLink)

@@ -23,7 +23,6 @@ namespace Dorvarex.Views
           // Only the first selected row is used, so the grid must have a selection; with none,
           // indexing [0] throws.
           Search policySearch = (Search)dgPolicySearch.SelectedItems[0];
-          string langue = myProfile.LanguageCodeUsed;
           // The pay code is company code followed by country, for example "ABC" + "FR" gives
           // "ABCFR"; it is shown as the IF attachment label and passed to the email parameters.
           string companyPayCode = policySearch.companyCode + policySearch.companyCountry;
@@ -605,8 +604,6 @@ private void cb_DropDownClosed(object sender, EventArgs e)
                    if (myProfile.Group == "0")
                    {
                        lbl_errorMessage.Visibility = Visibility.Visible;
-                       string companyPayCode = globalCodeCompany + globalCodePays;
-                       string companyName = pCompanyName;
                    }
                    myProfile.errorCode = "";
                }
@@ -889,7 +886,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
         myEmail.companyProduct = infoCompany.Code + infoCompany.Country;
         myEmail.emailBody = paramPricingREquestData.LocatorCode;
 
-        bool sendMail = ServiceManager.doSendChkData(paramAuthenitcation, myEmail, ref pendingList, ref errorMessage);
+        ServiceManager.doSendChkData(paramAuthenitcation, myEmail, ref pendingList, ref errorMessage);
     }
     }
 
