@@ -287,8 +287,7 @@ namespace Dorvarex.Views
                 {
                     case "btImg_DownloadSales":
                         {
-                            var myName = myTag;
-                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myName);
+                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myTag);
                             break;
                         }
                     case "btImg_SendSales":
@@ -497,8 +496,7 @@ namespace Dorvarex.Views
                         }
                     case "hpLink_downloadVoucher":
                         {
-                            var myName = myTag;
-                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myName);
+                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myTag);
                             break;
                         }
                     case "hpLink_IFT":
@@ -648,7 +646,6 @@ namespace Dorvarex.Views
 
         private bool sendAddPnrToPolicy(string numPNR, string numPolicyList)
         {
-            bool isRetOK;
             SendMail mySendmail = new SendMail();
             mySendmail.emailAddress = Dico.GetValue<String>("contactBrasavan");
             mySendmail.emailObject = "SAVE_PNR_NUMBER";
@@ -661,8 +658,7 @@ namespace Dorvarex.Views
 
             string sretError = "";
             string sretMessage = "";
-            isRetOK = ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref sretError, ref sretMessage);
-            return isRetOK;
+            return ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref sretError, ref sretMessage);
         }
 
 
@@ -674,9 +670,7 @@ namespace Dorvarex.Views
             Company myData = (Company)lvCompany.Items[0];
             mySendmail.companyProduct = myData.Code + myData.Country;
             mySendmail.emailBody = paramPolicy.ConfirmationNumber;
-            bool retOk = ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref listPax, ref numTel);
-
-            return retOk;
+            return ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref listPax, ref numTel);
         }
 
         #endregion

@@ -800,7 +800,6 @@ private void cb_DropDownClosed(object sender, EventArgs e)
     string[] getOptionalGuaranteeSelected()
     {
         List<string> optionalGurantee = new List<string>();
-        string[] tabOptionalGurantee;
 
         for (var i = 0; i < lvOptionalGuarantee.Items.Count; i++)
         {
@@ -814,9 +813,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
             }
         }  // for loop
 
-        tabOptionalGurantee = optionalGurantee.ToArray();
-
-        return tabOptionalGurantee;
+        return optionalGurantee.ToArray();
     }
 
 
