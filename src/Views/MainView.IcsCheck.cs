@@ -809,7 +809,7 @@ namespace Dorvarex.Views
                 myComboBoxItem comboBoxItem = (myComboBoxItem)cb_ReductionCode.Items[i];
                 if (comboBoxItem != null)
                 {
-                    if (comboBoxItem.Text.ToString().Contains(vCodeReduction))
+                    if (comboBoxItem.Text.Contains(vCodeReduction))
                     {
                         indexSelect = i;
                         break;

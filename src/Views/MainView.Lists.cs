@@ -353,32 +353,32 @@ namespace Dorvarex.Views
 
             // Each required field is drawn with a red border and turns light grey only when the
             // passenger already has a value. An empty string counts the same as null.
-            txt_dateNaissance.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_dateNaissance.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].Birthdate))
             {
                 txt_dateNaissance.Text = lvPassengers[iPax].Birthdate;
-                txt_dateNaissance.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_dateNaissance.BorderBrush = Brushes.LightGray;
             }
 
-            txt_dateEmission.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_dateEmission.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].DeliveryDate))
             {
                 txt_dateEmission.Text = lvPassengers[iPax].DeliveryDate;
-                txt_dateEmission.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_dateEmission.BorderBrush = Brushes.LightGray;
             }
 
-            txt_dateExpiration.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_dateExpiration.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].ExpirationDate))
             {
                 txt_dateExpiration.Text = lvPassengers[iPax].ExpirationDate;
-                txt_dateExpiration.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_dateExpiration.BorderBrush = Brushes.LightGray;
             }
 
-            txt_numDocument.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_numDocument.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].NumeroDocument))
             {
                 txt_numDocument.Text = lvPassengers[iPax].NumeroDocument;
-                txt_numDocument.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_numDocument.BorderBrush = Brushes.LightGray;
             }
 
             // The document type gets no red border, unlike the other fields. When no type is
@@ -386,41 +386,41 @@ namespace Dorvarex.Views
             if (!string.IsNullOrEmpty(lvPassengers[iPax].DocumentType))
                 cb_typeDocument.SelectedIndex = getIndiceDocumentType(lvPassengers[iPax].DocumentType);
 
-            cb_paysEmission.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            cb_paysEmission.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].DeliveryCountry))
             {
                 cb_paysEmission.SelectedIndex = getIndiceCountryCode(lvPassengers[iPax].DeliveryCountry);
-                cb_paysEmission.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                cb_paysEmission.BorderBrush = Brushes.LightGray;
             }
 
 
-            txt_phoneNumberPax.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_phoneNumberPax.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].phone))
             {
                 txt_phoneNumberPax.Text = lvPassengers[iPax].phone;
-                txt_phoneNumberPax.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_phoneNumberPax.BorderBrush = Brushes.LightGray;
 
             }
 
-            txt_emailPax.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            txt_emailPax.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].email))
             {
                 txt_emailPax.Text = lvPassengers[iPax].email;
-                txt_emailPax.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                txt_emailPax.BorderBrush = Brushes.LightGray;
             }
 
-            cb_relationPax.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            cb_relationPax.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].relation))
             {
                 cb_relationPax.SelectedIndex = getIndiceRelationPax(lvPassengers[iPax].relation);
-                cb_relationPax.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                cb_relationPax.BorderBrush = Brushes.LightGray;
             }
 
-            cb_paysResidence.BorderBrush = (System.Windows.Media.Brush)Brushes.Red;
+            cb_paysResidence.BorderBrush = Brushes.Red;
             if (!string.IsNullOrEmpty(lvPassengers[iPax].residence))
             {
                 cb_paysResidence.SelectedIndex = getIndiceResidencePax(lvPassengers[iPax].residence);
-                cb_paysResidence.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                cb_paysResidence.BorderBrush = Brushes.LightGray;
             }
 
             // This runs after the document type index is set, so the type-specific detail matches
@@ -489,7 +489,7 @@ namespace Dorvarex.Views
                     }
                     // The issuing-country border turns grey here whenever the text is not "-",
                     // even when nothing was selected.
-                    cb_paysEmission.BorderBrush = (System.Windows.Media.Brush)Brushes.LightGray;
+                    cb_paysEmission.BorderBrush = Brushes.LightGray;
                 }
 
 
