@@ -22,11 +22,11 @@ namespace Dorvarex.Views
     {
         private void OnTabSelected(object sender, RoutedEventArgs e)
         {
-            TabItem myselectedIndex = sender as TabItem;
+            TabItem selectedTab = sender as TabItem;
 
-            if (myselectedIndex != null)
+            if (selectedTab != null)
             {
-                switch (myselectedIndex.Name)
+                switch (selectedTab.Name)
                 {
                     case "tabDashboard":
                         {
@@ -300,10 +300,10 @@ namespace Dorvarex.Views
                     case "btImg_reDownloadVoucher":
                         {
                             Search myData = (Search)dgPolicySearch.SelectedItems[0];
-                            var myName = myData.policyNumber;
+                            var myPolicyNumber = myData.policyNumber;
                             // A policy still numbered "PENDING" has no voucher yet, so its booking
                             // details are shown instead of opening a download.
-                            if (myName == "PENDING")
+                            if (myPolicyNumber == "PENDING")
                             {
                                 showPendingPolicy();
                             }
@@ -419,11 +419,11 @@ namespace Dorvarex.Views
             Hyperlink myButton = sender as Hyperlink;
             if (myButton != null)
             {
-                string hperLink = myButton.Name;
+                string linkName = myButton.Name;
                 string myTag = Convert.ToString(myButton.Tag);
 
 
-                switch (hperLink)
+                switch (linkName)
                 {
                     case "bt_LicenceAgree":
                         {

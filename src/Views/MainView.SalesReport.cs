@@ -7,7 +7,7 @@ using Dorvarex.Entity;
 using Travelport.Smartpoint.Helpers.UI;
 using Dorvarex.webServiceManager;
 using System.ComponentModel;
-using system = System.Windows.Controls.Primitives;
+using Primitives = System.Windows.Controls.Primitives;
 
 namespace Dorvarex.Views
 {
@@ -39,7 +39,7 @@ namespace Dorvarex.Views
             if (picker == null) return;
             // The watermark lives inside the picker's template, so each lookup stops quietly if a
             // part is absent.
-            var textBox = Dorvarex.ViewModels.Utilitaires.GetChildOfType<system.DatePickerTextBox>(picker);
+            var textBox = Dorvarex.ViewModels.Utilitaires.GetChildOfType<Primitives.DatePickerTextBox>(picker);
             if (textBox == null) return;
             var watermark = textBox.Template.FindName("PART_Watermark", textBox) as ContentControl;
             if (watermark == null) return;
@@ -65,11 +65,11 @@ namespace Dorvarex.Views
 
         private void tabOnglet_SelectionChanged(object sender, RoutedEventArgs e)
         {
-            TabControl tabItem = sender as TabControl;
+            TabControl tabControl = sender as TabControl;
 
-            if (tabItem != null)
+            if (tabControl != null)
             {
-                switch (tabItem.SelectedIndex.ToString())
+                switch (tabControl.SelectedIndex.ToString())
                 {
                     case "3":
                         break;
@@ -105,8 +105,8 @@ namespace Dorvarex.Views
 
                 for (int i = 0; i < lvCompany.Items.Count; i++)
                 {
-                    Company myComboboxItem = (Company)lvCompany.Items[i];
-                    listeCompanyCode = listeCompanyCode + Separateur + myComboboxItem.Code + myComboboxItem.Country;
+                    Company company = (Company)lvCompany.Items[i];
+                    listeCompanyCode = listeCompanyCode + Separateur + company.Code + company.Country;
                     Separateur = ",";
                 }
                 paramSalesReport.selectedCompany = listeCompanyCode;
