@@ -685,8 +685,8 @@ namespace Dorvarex.Views
                         // Picking a product clears each passenger's relation, so it has to be
                         // entered again for the new product. PassengersList must be at least as
                         // long as lvPassengers.
-                        bool vcheckTP = (dgProduct.Items.Count > 0) ? dgProduct.SelectedIndex > -1 : false;
-                        if (vcheckTP)
+                        bool productSelected = (dgProduct.Items.Count > 0) ? dgProduct.SelectedIndex > -1 : false;
+                        if (productSelected)
                         {
                             for (int i = 0; i < lvPassengers.Count; i++)
                             {
@@ -813,7 +813,7 @@ namespace Dorvarex.Views
 
         private void imgBt_Click(object sender, RoutedEventArgs e)
         {
-            double p;
+            double totalTripPrice;
 
             double workAmount = 0;
             for (int i = 0; i < lvPassengers.Count; i++)
@@ -831,14 +831,14 @@ namespace Dorvarex.Views
             // to the profile's decimal point.
             txt_amountFLT.Text = workAmount.ToString("0.00", CultureInfo.InvariantCulture)
                 .Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
-            p = 0;
+            totalTripPrice = 0;
             // All four amount fields must hold numbers, or double.Parse throws.
-            p = double.Parse(txt_amountFLT.Text.Replace(",", "."), CultureInfo.InvariantCulture)
+            totalTripPrice = double.Parse(txt_amountFLT.Text.Replace(",", "."), CultureInfo.InvariantCulture)
                 + double.Parse(txt_amountCAR.Text.Replace(",", "."), CultureInfo.InvariantCulture)
                 + double.Parse(txt_amountHTL.Text.Replace(",", "."), CultureInfo.InvariantCulture)
                 + double.Parse(txt_amountCRU.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 
-            txt_totalTripPrice.Text = p.ToString("0.00", CultureInfo.InvariantCulture)
+            txt_totalTripPrice.Text = totalTripPrice.ToString("0.00", CultureInfo.InvariantCulture)
                 .Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
 
             paramPricingREquestData.TravelPriceAmountVAT = txt_totalTripPrice.Text;

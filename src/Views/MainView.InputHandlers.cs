@@ -648,9 +648,9 @@ namespace Dorvarex.Views
                                     // flight price is kept.
                                     paramPricingREquestData.PassengersList[globalIpax].TripPriceVAT = _txtBox.Text;
 
-                                    double delta = double.Parse(paramPricingREquestData.TravelPriceFLT.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
-                                    if (double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) != double.Parse(gOldPricePerPax.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)) delta = double.Parse(txt_amountFLT.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) + double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - double.Parse(gOldPricePerPax.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
-                                    txt_amountFLT.Text = delta.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
+                                    double flightTotal = double.Parse(paramPricingREquestData.TravelPriceFLT.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                    if (double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) != double.Parse(gOldPricePerPax.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture)) flightTotal = double.Parse(txt_amountFLT.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) + double.Parse(_txtBox.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - double.Parse(gOldPricePerPax.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                                    txt_amountFLT.Text = flightTotal.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(",", myProfile.DecimalPoint).Replace(".", myProfile.DecimalPoint);
                                     paramPricingREquestData.TravelPriceFLT = txt_amountFLT.Text;
                                     break;
                             }
