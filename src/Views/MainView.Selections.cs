@@ -32,9 +32,7 @@ namespace Dorvarex.Views
           string confirmationNumber = policySearch.policyNumber;
           string locatorCode = policySearch.pnrNumber;
           string productCode = policySearch.productCode;
-          // The variable named for the subscription date actually holds the product name, and it
-          // is passed in that slot to the email parameters.
-          string subscritpionDate = policySearch.productName;
+          string productName = policySearch.productName;
           bool modifyCheck = getModifyCheck(policySearch.modifyUntil);
           string subscriberName = policySearch.subscriberName;
           string subscriberDetails = Dico.GetValue<string>(codeLangue + "-SUBSCRIBER_NAME") + ": " + subscriberName;
@@ -169,7 +167,7 @@ namespace Dorvarex.Views
               // panel.
               imgIFAttached.Height = 10;
 
-              ViewModels.Utilitaires.setEmailParameters (codeLangue, ref parametresEmail, companyPayCode, productCode, subscritpionDate, agencyCode, agencyName, subscriberDetails, confirmationNumber, "", "BOOKING");
+              ViewModels.Utilitaires.setEmailParameters (codeLangue, ref parametresEmail, companyPayCode, productCode, productName, agencyCode, agencyName, subscriberDetails, confirmationNumber, "", "BOOKING");
              return;
 
     }  // showButtonPolicySearch
