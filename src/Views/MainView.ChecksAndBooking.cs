@@ -713,16 +713,16 @@ namespace Dorvarex.Views
             DataGrid vSender = sender as DataGrid;
             if (vSender != null)
             {
-                string s = vSender.Name;
+                string gridName = vSender.Name;
                 string fileName = "";
                 // iShopping grid names carry a suffix after "_", and only the part before it is
                 // used to pick the case.
-                if (s.Contains("dgIshoping"))
+                if (gridName.Contains("dgIshoping"))
                 {
-                    string[] workTab = Regex.Split(s, "_");
-                    s = workTab[0];
+                    string[] workTab = Regex.Split(gridName, "_");
+                    gridName = workTab[0];
                 }
-                switch (s)
+                switch (gridName)
                 {
                     case "dgPassengers":
                         imbBtApplyTripPriceToAllPax.Visibility = Visibility.Hidden;

@@ -58,20 +58,20 @@ namespace Dorvarex.Views {
         private void initCbComLibre() {
             try {
 
-                List<dataList> l = new List<dataList>();
+                List<dataList> commissionTypes = new List<dataList>();
 
                 // The list is filled by reference for the "COMMISSION_LIBRE" type in the current
                 // language.
-                ServiceManager.buildDataList(this.codeLangue, ref l, "COMMISSION_LIBRE");
+                ServiceManager.buildDataList(this.codeLangue, ref commissionTypes, "COMMISSION_LIBRE");
 
 
 
                 this.cb_comLibre.Items.Clear();
 
-                for (int i = 0; i < l.Count; i++) {
+                for (int i = 0; i < commissionTypes.Count; i++) {
                     myComboBoxItem item = new myComboBoxItem();
-                    item.Text = l[i].Name;
-                    item.Value = l[i].Code;
+                    item.Text = commissionTypes[i].Name;
+                    item.Value = commissionTypes[i].Code;
                     this.cb_comLibre.Items.Add(item);
                 }
 
