@@ -22,11 +22,11 @@ namespace Dorvarex.Views
     {
         private void OnTabSelected(object sender, RoutedEventArgs e)
         {
-            TabItem myselectedIndex = sender as TabItem;
+            TabItem selectedTab = sender as TabItem;
 
-            if (myselectedIndex != null)
+            if (selectedTab != null)
             {
-                switch (myselectedIndex.Name)
+                switch (selectedTab.Name)
                 {
                     case "tabDashboard":
                         {
@@ -287,8 +287,7 @@ namespace Dorvarex.Views
                 {
                     case "btImg_DownloadSales":
                         {
-                            var myName = myTag;
-                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myName);
+                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myTag);
                             break;
                         }
                     case "btImg_SendSales":
@@ -301,10 +300,10 @@ namespace Dorvarex.Views
                     case "btImg_reDownloadVoucher":
                         {
                             Search myData = (Search)dgPolicySearch.SelectedItems[0];
-                            var myName = myData.policyNumber;
+                            var myPolicyNumber = myData.policyNumber;
                             // A policy still numbered "PENDING" has no voucher yet, so its booking
                             // details are shown instead of opening a download.
-                            if (myName == "PENDING")
+                            if (myPolicyNumber == "PENDING")
                             {
                                 showPendingPolicy();
                             }
@@ -420,12 +419,11 @@ namespace Dorvarex.Views
             Hyperlink myButton = sender as Hyperlink;
             if (myButton != null)
             {
-                string hperLink = myButton.Name;
+                string linkName = myButton.Name;
                 string myTag = Convert.ToString(myButton.Tag);
-                string prefix = "", myTimnr = "", myDxnr = "";
 
 
-                switch (hperLink)
+                switch (linkName)
                 {
                     case "bt_LicenceAgree":
                         {
@@ -498,8 +496,7 @@ namespace Dorvarex.Views
                         }
                     case "hpLink_downloadVoucher":
                         {
-                            var myName = myTag;
-                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myName);
+                            Dorvarex.ViewModels.Utilitaires.CreateNewBrowserWindow(Dico.GetValue<String>(codeLangue + "-WEB_STIE"), myTag);
                             break;
                         }
                     case "hpLink_IFT":
@@ -649,7 +646,6 @@ namespace Dorvarex.Views
 
         private bool sendAddPnrToPolicy(string numPNR, string numPolicyList)
         {
-            bool isRetOK;
             SendMail mySendmail = new SendMail();
             mySendmail.emailAddress = Dico.GetValue<String>("contactBrasavan");
             mySendmail.emailObject = "SAVE_PNR_NUMBER";
@@ -662,8 +658,7 @@ namespace Dorvarex.Views
 
             string sretError = "";
             string sretMessage = "";
-            isRetOK = ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref sretError, ref sretMessage);
-            return isRetOK;
+            return ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref sretError, ref sretMessage);
         }
 
 
@@ -675,9 +670,7 @@ namespace Dorvarex.Views
             Company myData = (Company)lvCompany.Items[0];
             mySendmail.companyProduct = myData.Code + myData.Country;
             mySendmail.emailBody = paramPolicy.ConfirmationNumber;
-            bool retOk = ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref listPax, ref numTel);
-
-            return retOk;
+            return ServiceManager.doSendChkData(paramAuthenitcation, mySendmail, ref listPax, ref numTel);
         }
 
         #endregion

@@ -23,7 +23,6 @@ namespace Dorvarex.Views
           // Only the first selected row is used, so the grid must have a selection; with none,
           // indexing [0] throws.
           Search policySearch = (Search)dgPolicySearch.SelectedItems[0];
-          string langue = myProfile.LanguageCodeUsed;
           // The pay code is company code followed by country, for example "ABC" + "FR" gives
           // "ABCFR"; it is shown as the IF attachment label and passed to the email parameters.
           string companyPayCode = policySearch.companyCode + policySearch.companyCountry;
@@ -33,9 +32,7 @@ namespace Dorvarex.Views
           string confirmationNumber = policySearch.policyNumber;
           string locatorCode = policySearch.pnrNumber;
           string productCode = policySearch.productCode;
-          // The variable named for the subscription date actually holds the product name, and it
-          // is passed in that slot to the email parameters.
-          string subscritpionDate = policySearch.productName;
+          string productName = policySearch.productName;
           bool modifyCheck = getModifyCheck(policySearch.modifyUntil);
           string subscriberName = policySearch.subscriberName;
           string subscriberDetails = Dico.GetValue<string>(codeLangue + "-SUBSCRIBER_NAME") + ": " + subscriberName;
@@ -170,7 +167,7 @@ namespace Dorvarex.Views
               // panel.
               imgIFAttached.Height = 10;
 
-              ViewModels.Utilitaires.setEmailParameters (codeLangue, ref parametresEmail, companyPayCode, productCode, subscritpionDate, agencyCode, agencyName, subscriberDetails, confirmationNumber, "", "BOOKING");
+              ViewModels.Utilitaires.setEmailParameters (codeLangue, ref parametresEmail, companyPayCode, productCode, productName, agencyCode, agencyName, subscriberDetails, confirmationNumber, "", "BOOKING");
              return;
 
     }  // showButtonPolicySearch
@@ -605,8 +602,6 @@ private void cb_DropDownClosed(object sender, EventArgs e)
                    if (myProfile.Group == "0")
                    {
                        lbl_errorMessage.Visibility = Visibility.Visible;
-                       string companyPayCode = globalCodeCompany + globalCodePays;
-                       string companyName = pCompanyName;
                    }
                    myProfile.errorCode = "";
                }
@@ -803,7 +798,6 @@ private void cb_DropDownClosed(object sender, EventArgs e)
     string[] getOptionalGuaranteeSelected()
     {
         List<string> optionalGurantee = new List<string>();
-        string[] tabOptionalGurantee;
 
         for (var i = 0; i < lvOptionalGuarantee.Items.Count; i++)
         {
@@ -817,9 +811,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
             }
         }  // for loop
 
-        tabOptionalGurantee = optionalGurantee.ToArray();
-
-        return tabOptionalGurantee;
+        return optionalGurantee.ToArray();
     }
 
 
@@ -889,7 +881,7 @@ private void cb_DropDownClosed(object sender, EventArgs e)
         myEmail.companyProduct = infoCompany.Code + infoCompany.Country;
         myEmail.emailBody = paramPricingREquestData.LocatorCode;
 
-        bool sendMail = ServiceManager.doSendChkData(paramAuthenitcation, myEmail, ref pendingList, ref errorMessage);
+        ServiceManager.doSendChkData(paramAuthenitcation, myEmail, ref pendingList, ref errorMessage);
     }
     }
 
