@@ -351,10 +351,10 @@ namespace Dorvarex.webServiceManager
                         {
 
                             // An origin country that has already been seen and equals the last
-                            // non-connection destination country, on a segment that leaves that
-                            // country, means the trip goes back, so the request stops being
-                            // one-way. Because of this, the order of the segments matters.
-                            if (airSegment.Origin.CountryCode == destinationCountryCode && airSegment.Destination.CountryCode != destinationCountryCode) paramPricingREquestData.oneWay = "";
+                            // non-connection destination country, on a segment that lands elsewhere
+                            // than that destination airport, means the trip goes back, so the request
+                            // stops being one-way. Because of this, the order of the segments matters.
+                            if (airSegment.Origin.CountryCode == destinationCountryCode && airSegment.Destination.Code != destinationAirportCode) paramPricingREquestData.oneWay = "";
 
                         }
 

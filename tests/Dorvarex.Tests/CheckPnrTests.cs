@@ -41,7 +41,7 @@ namespace Dorvarex.Tests
         }
 
         [Fact]
-        public void OneWayTripsAreNotTakenForReturnTrips()
+        public void OneWayAndReturnTripsAreToldApart()
         {
             // Paris - New York connecting to Los Angeles.
             var booking = HostBooking.ReturnFlight();
@@ -56,6 +56,13 @@ namespace Dorvarex.Tests
             booking.AirSegments[0].Destination = new PlaceInformation { Code = "NCE", CountryCode = "FR" };
             Assert.True(CheckPnr(out pricing, out _, out _));
             Assert.Equal("1", pricing.oneWay);
+
+            // Lyon - Nice and back.
+            booking = HostBooking.ReturnFlight();
+            booking.AirSegments[0].Origin = booking.AirSegments[1].Destination = new PlaceInformation { Code = "LYS", CountryCode = "FR" };
+            booking.AirSegments[0].Destination = booking.AirSegments[1].Origin = new PlaceInformation { Code = "NCE", CountryCode = "FR" };
+            Assert.True(CheckPnr(out pricing, out _, out _));
+            Assert.Equal("", pricing.oneWay);
         }
 
         [Fact]
